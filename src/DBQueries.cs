@@ -223,7 +223,7 @@ namespace TimeExpense
 
 		public static string ExpenseDetail_Forward(string Expensedetail_id,string Expense_id)
 		{
-			return  "select ed.Expensedetail_id,convert(nchar(10),ed.Expense_date,101),c.Customer_name, pr.Project_name, et.expensetype_name,ed.Is_billable,ed.Notes,ed.Payroll_id,ed.Amount,ed.Tax from tblExpenseDetail ed,tblCustomer c,tblProject pr,tblExpenseType et where ed.Customer_id=c.Customer_id and ed.Project_id=pr.Project_id and ed.Expensetype_id=et.ExpensetypeSid  and ed.Expensedetail_id>'"+EscapeQuotes(Expensedetail_id)+"'";
+			return  "select ed.Expensedetail_id,convert(nchar(10),ed.Expense_date,101),c.Customer_name, pr.Project_name, et.expensetype_name,ed.Is_billable,ed.Notes,ed.Payroll_id,ed.Amount,ed.Tax from tblExpenseDetail ed,tblCustomer c,tblProject pr,tblExpenseType et where ed.Customer_id=c.Customer_id and ed.Project_id=pr.Project_id and ed.Expensetype_id=et.ExpensetypeSid  and ed.Expense_id='"+EscapeQuotes(Expense_id)+"' and ed.Expensedetail_id>'"+EscapeQuotes(Expensedetail_id)+"'";
 		}
 		
 		public static string ExpenseDetail_Edit(string ExpenseDet_id)
@@ -232,7 +232,7 @@ namespace TimeExpense
 		}
 		public static string ExpenseDetail_Backward(string Expensedetail_id,string Expense_id)
 		{
-			return  "select ed.Expensedetail_id,convert(nchar(10),ed.Expense_date,101),c.Customer_name, pr.Project_name, et.expensetype_name,ed.Is_billable,ed.Notes,ed.Payroll_id,ed.Amount,ed.Tax from tblExpenseDetail ed,tblCustomer c,tblProject pr,tblExpenseType et where ed.Customer_id=c.Customer_id and ed.Project_id=pr.Project_id and ed.Expensetype_id=et.ExpensetypeSid  and ed.Expensedetail_id<'"+EscapeQuotes(Expensedetail_id)+"' order by ed.Expensedetail_id desc";
+			return  "select ed.Expensedetail_id,convert(nchar(10),ed.Expense_date,101),c.Customer_name, pr.Project_name, et.expensetype_name,ed.Is_billable,ed.Notes,ed.Payroll_id,ed.Amount,ed.Tax from tblExpenseDetail ed,tblCustomer c,tblProject pr,tblExpenseType et where ed.Customer_id=c.Customer_id and ed.Project_id=pr.Project_id and ed.Expensetype_id=et.ExpensetypeSid  and ed.Expense_id='"+EscapeQuotes(Expense_id)+"' and ed.Expensedetail_id<'"+EscapeQuotes(Expensedetail_id)+"' order by ed.Expensedetail_id desc";
 		}
 
 		public static string ExpenseDetail_First(string Expense_id)

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using LorriLia.Tools.Utility;
+using OfficeClip.Tools.Utility;
 using System.Data.SqlServerCe;
 using System.Configuration;
 
@@ -10,7 +10,7 @@ namespace TimeExpense
 {
     public class OfflineTEHelper
     {        
-        private static LorriLia.Interfaces.Driver.LorriLia.OCDriver mDriver = null;
+        private static OfficeClip.Interfaces.Driver.OfficeClip.OCDriver mDriver = null;
         private string TypeTelephone_id, Airtravel_id, Hotel_id, CarRental_id, TypeTaxi_id;
         private static OfflineTEHelper mOTHelper = null;
         private int index;
@@ -52,7 +52,7 @@ namespace TimeExpense
         }
         #endregion
         #region Public Properties
-        public static void LogDataRow(LorriLia.Tools.Utility.Log logger, bool isError,
+        public static void LogDataRow(OfficeClip.Tools.Utility.Log logger, bool isError,
             string title, string srcDriverName, string tgtDriverName, string sid,
             DataSet ds, System.Data.DataRow dr)
         {
@@ -99,7 +99,7 @@ namespace TimeExpense
                 return connStr;
             }
         }
-        public LorriLia.Interfaces.Driver.LorriLia.OCDriver LorriLiaDriver
+        public OfficeClip.Interfaces.Driver.OfficeClip.OCDriver OfficeClipDriver
         {
             set 
             { 

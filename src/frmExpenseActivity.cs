@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlServerCe;
 using System.Drawing;
-using LorriLia.Tools.Utility;
+using OfficeClip.Tools.Utility;
 
 namespace TimeExpense
 {

@@ -261,7 +261,8 @@ namespace TimeExpense
                 mExpenseDetID = ds.Tables[0].Rows[0].ItemArray[0].ToString(); // Getting the ExpenseDetailID for Panels.
 
                 string dateString = ds.Tables[0].Rows[0].ItemArray[1].ToString();
-                dtpDate.Text = Convert.ToDateTime(dateString).ToString("dd,MMM yyyy");
+                // Mono's DateTimePicker reads Text only in its own custom format, so dates go to Value.
+                dtpDate.Value = Convert.ToDateTime(dateString);
 
                 string _paymentAmount = ds.Tables[0].Rows[0].ItemArray[8].ToString();
                 txtAmount.Text = _paymentAmount;
@@ -387,8 +388,8 @@ namespace TimeExpense
                         mCarRentalTypeID = dsChildTable.Tables[0].Rows[0].ItemArray[0].ToString();
                         txtRentalAgency.Text = dsChildTable.Tables[0].Rows[0].ItemArray[1].ToString();
                         txtCity.Text = dsChildTable.Tables[0].Rows[0].ItemArray[2].ToString();
-                        dtpRentalDate.Text = dsChildTable.Tables[0].Rows[0].ItemArray[3].ToString();
-                        dtpReturnDate.Text = dsChildTable.Tables[0].Rows[0].ItemArray[4].ToString();
+                        dtpRentalDate.Value = Convert.ToDateTime(dsChildTable.Tables[0].Rows[0].ItemArray[3]);
+                        dtpReturnDate.Value = Convert.ToDateTime(dsChildTable.Tables[0].Rows[0].ItemArray[4]);
                     }
                 }
                 #endregion
@@ -425,9 +426,9 @@ namespace TimeExpense
                     {
                         mAirTravelTypeID = dsChildTable.Tables[0].Rows[0].ItemArray[0].ToString();
                         txtDepartAirport.Text = dsChildTable.Tables[0].Rows[0].ItemArray[1].ToString();
-                        dtpDepartDate.Text = dsChildTable.Tables[0].Rows[0].ItemArray[2].ToString();
+                        dtpDepartDate.Value = Convert.ToDateTime(dsChildTable.Tables[0].Rows[0].ItemArray[2]);
                         txtArrAirport.Text = dsChildTable.Tables[0].Rows[0].ItemArray[3].ToString();
-                        dtpArrDate.Text = dsChildTable.Tables[0].Rows[0].ItemArray[4].ToString();
+                        dtpArrDate.Value = Convert.ToDateTime(dsChildTable.Tables[0].Rows[0].ItemArray[4]);
                     }
                 }
                 #endregion
@@ -466,8 +467,8 @@ namespace TimeExpense
                         mHotelTypeID = dsChildTable.Tables[0].Rows[0].ItemArray[0].ToString();
                         txtHotelName.Text = dsChildTable.Tables[0].Rows[0].ItemArray[1].ToString();
                         txtHotelCity.Text = dsChildTable.Tables[0].Rows[0].ItemArray[2].ToString();
-                        dtpHotelArrDt.Text = dsChildTable.Tables[0].Rows[0].ItemArray[3].ToString();
-                        dtpHotelDepartDt.Text = dsChildTable.Tables[0].Rows[0].ItemArray[4].ToString();
+                        dtpHotelArrDt.Value = Convert.ToDateTime(dsChildTable.Tables[0].Rows[0].ItemArray[3]);
+                        dtpHotelDepartDt.Value = Convert.ToDateTime(dsChildTable.Tables[0].Rows[0].ItemArray[4]);
                     }
                 }
                 #endregion
@@ -1605,7 +1606,7 @@ namespace TimeExpense
                 lblHeader.Text = "New Expense Activity";
  
                 btnNew.Enabled = false;
-                dtpDate.Text = DateTime.Today.Date.ToShortDateString();
+                dtpDate.Value = DateTime.Today.Date;
                 chkBillable.Checked = true;
                 txtNotes.Text = "";
                 txtAmount.Text = "";

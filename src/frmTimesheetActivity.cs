@@ -690,7 +690,8 @@ namespace TimeExpense
             string[] cMin;
             string[] tim;
 
-            if (dgdTimesheet.SelectedRows.Count <= 0)
+            // Under Mono the grid selects a row that Rows.Add adds before its values are set.
+            if (dgdTimesheet.SelectedRows.Count <= 0 || dgdTimesheet.SelectedRows[0].Cells["Duration"].Value == null)
             {
                 return;
             }
