@@ -172,7 +172,15 @@ namespace TimeExpense
 
         private string Duration()
         {
-            return nudHours.Value.ToString("0") + "." + nudMinutes.Value.ToString("00");
+            return Typed(nudHours).ToString("0") + "." + Typed(nudMinutes).ToString("00");
+        }
+
+        // Mono's NumericUpDown can miss the first key typed after its value was set, so the number
+        // shown is read.
+        private static decimal Typed(NumericUpDown box)
+        {
+            decimal value;
+            return decimal.TryParse(box.Text, out value) ? Math.Min(Math.Max(value, box.Minimum), box.Maximum) : box.Value;
         }
 
         private int Records_Update_In_tblTimesheetDetail()

@@ -121,7 +121,6 @@ namespace TimeExpense
             this.tsPeriod.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.tsPeriod.FillWeight = 25F;
             resources.ApplyResources(this.tsPeriod, "tsPeriod");
-            this.tsPeriod.LinkColor = System.Drawing.Color.Empty;
             this.tsPeriod.Name = "tsPeriod";
             this.tsPeriod.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             // 

@@ -124,7 +124,6 @@ namespace TimeExpense
             this.tsDate.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.tsDate.FillWeight = 12.61673F;
             this.tsDate.HeaderText = "Date";
-            this.tsDate.LinkColor = System.Drawing.Color.Empty;
             this.tsDate.Name = "tsDate";
             this.tsDate.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.tsDate.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;

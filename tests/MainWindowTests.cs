@@ -24,6 +24,20 @@ namespace TimeExpense.Tests
                 expense.Cells.Cast<DataGridViewCell>().Take(5).Select(c => c.Value));
         }
 
+        [Fact]
+        public void TheMenuReachesTheToolbarAndTheTrayIconBringsTheWindowBack()
+        {
+            Form master = OpenMain().MdiParent;
+            var newMenu = (ToolStripMenuItem)((ToolStripMenuItem)master.MainMenuStrip.Items["fileMenu"]).DropDownItems[0];
+
+            newMenu.DropDownItems["tsmNewExpense"].PerformClick();
+            Assert.True(Open<frmNewExpense>().Visible);
+
+            master.Visible = false;
+            Call(MasterForm.notifyIcon1, "OnDoubleClick", System.EventArgs.Empty);
+            Assert.True(master.Visible);
+        }
+
         // Clicks a cell of the first row of one of the main window's grids.
         private void ClickCell(frmTimeExpense main, string grid, string handler, int column)
         {
