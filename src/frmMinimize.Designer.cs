@@ -79,6 +79,7 @@ namespace TimeExpense
             this.Controls.Add(this.lblTime);
             this.Controls.Add(this.btnStop);
             this.Controls.Add(this.btnRestore);
+            this.ControlBox = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "frmMinimize";
             this.ShowInTaskbar = false;
