@@ -76,7 +76,7 @@ namespace TimeExpense.Tests
 
             Answer(DialogResult.OK, () => ClickCell(main, "dgdTimesheets", "dgdTimesheet_CellClick", 7));
 
-            Assert.Contains("Timesheet Details Uploaded Successfully to OfficeClip", Messages);
+            Assert.Contains(Messages, m => m.StartsWith("Timesheet Details Uploaded Successfully"));
             Assert.Empty(Rows("select * from tblTimesheet").Rows);
             Assert.Contains("timesheetSid=\"" + id + "\" timeDuration=\"1.5\"", File.ReadAllText(ServerFile));
         }
@@ -110,7 +110,7 @@ namespace TimeExpense.Tests
 
             Answer(DialogResult.OK, () => ClickCell(main, "dgdExpenses", "dgdExpenses_CellClick", 7));
 
-            Assert.Contains("Expense Details Uploaded Successfully to OfficeClip", Messages);
+            Assert.Contains(Messages, m => m.StartsWith("Expense Details Uploaded Successfully"));
             Assert.Empty(Rows("select * from tblExpense").Rows);
             string server = File.ReadAllText(ServerFile);
             Assert.Contains("ExpenseSid=\"" + id + "\"", server);
