@@ -62,18 +62,13 @@ namespace TimeExpense.Tests
         protected void Download(string org)
         {
             OCDataHelper data = OCDataHelper.GetInstance();
-            Assert(data.Login());
+            Xunit.Assert.True(data.Login());
             data.GetOrganizations();
             data.UpdateOrgs();
             Helper.OfficeClipDriver.SetOrganization(org);
             data.GetOfficeClipData();
             data.UpdateOfflineData();
             Settings.Default.Org_id = org;
-        }
-
-        private static void Assert(bool condition)
-        {
-            Xunit.Assert.True(condition);
         }
 
         protected int Sql(string sql)
