@@ -318,6 +318,9 @@ namespace TimeExpense
             if(!IsHeaderRow(dgdExpense))
             {
                 Cursor.Current = Cursors.WaitCursor;
+                // Under Mono the grid raises CellClick before it selects the clicked row.
+                if (e.RowIndex >= 0)
+                    dgdExpense.Rows[e.RowIndex].Selected = true;
                 DataGridViewCell dgvc = dgdExpense.CurrentCell;
                 if (dgvc == null)
                 { 

@@ -74,7 +74,6 @@ namespace TimeExpense
             // 
             // frmMinimize
             // 
-            this.ClientSize = new System.Drawing.Size(240, 62);
             this.Controls.Add(this.lblCaption);
             this.Controls.Add(this.lblTime);
             this.Controls.Add(this.btnStop);
@@ -85,6 +84,8 @@ namespace TimeExpense
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Clock";
+            // After ControlBox, the border style and Text: Mono sizes the window from the caption they give now.
+            this.ClientSize = new System.Drawing.Size(240, 62);
             this.TopMost = true;
             this.ResumeLayout(false);
 

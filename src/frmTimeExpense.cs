@@ -151,6 +151,9 @@ namespace TimeExpense
         private void dgdTimesheet_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
+            // Under Mono the grid raises CellClick before it selects the clicked row.
+            if (e.RowIndex >= 0)
+                dgdTimesheets.Rows[e.RowIndex].Selected = true;
             DataGridViewCell cell = dgdTimesheets.CurrentCell;
             if (cell == null)
                 return;
@@ -483,6 +486,8 @@ namespace TimeExpense
         private void dgdExpenses_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
+            if (e.RowIndex >= 0)
+                dgdExpenses.Rows[e.RowIndex].Selected = true;
             DataGridViewCell cell = dgdExpenses.CurrentCell;
             if (cell == null)
                 return;

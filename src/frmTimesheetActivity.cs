@@ -86,8 +86,8 @@ namespace TimeExpense
             secClock.Interval = 1000;
             string min, hrs, sec;
 
-            // TimeHM and Seconds are set in MinimizeForm, so a running clock resumes from the time
-            // shown when the window shrank.
+            // TimeHM and Seconds are set in MinimizeForm and left after the clock stops; the
+            // selected activity's time replaces them below.
             string temp1 = mHelper.TimeHM;
             string temp2 = mHelper.Seconds;
             if ((!String.IsNullOrEmpty(temp1)) && (!String.IsNullOrEmpty(temp2)))
@@ -119,6 +119,8 @@ namespace TimeExpense
                     lblSec.Text = "00";
                 }
             }
+            // No clock runs in a window that opens, so the labels show the selected activity.
+            dgdTimesheet_SelectionChanged(dgdTimesheet, EventArgs.Empty);
             lblPeriod.Text = mHelper.Period + "   " + mHelper.Org;
 
             if (_startClock)
@@ -536,6 +538,8 @@ namespace TimeExpense
                             }
                         }
                     }
+                    // Under Mono the selection above raises no event for a row it already selected.
+                    dgdTimesheet_SelectionChanged(dgdTimesheet, EventArgs.Empty);
 
                     // Start Clock stays enabled only while no clock is running on any activity in
                     // this timesheet.
@@ -618,6 +622,9 @@ namespace TimeExpense
         private void dgdTimesheet_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
+            // Under Mono the grid raises CellClick before it selects the clicked row.
+            if (e.RowIndex >= 0)
+                dgdTimesheet.Rows[e.RowIndex].Selected = true;
 
             DataGridViewCell ContainsCell = dgdTimesheet.CurrentCell;
             int columnIndex;

@@ -47,6 +47,24 @@ namespace TimeExpense.Tests
         }
 
         [Fact]
+        public void AMouseClickActsOnTheClickedRowAndNotOnTheSelectedOne()
+        {
+            Download("ORG1");
+            CreateTimesheet("TS1", "1.00");
+            CreateTimesheet("TS2");
+            frmTimeExpense main = OpenMain();
+            DataGridView grid = Get<DataGridView>(main, "dgdTimesheets");
+            grid.Rows[0].Selected = true;
+            object kept = grid.Rows[0].Cells[0].Value;
+
+            System.Drawing.Rectangle delete = grid.GetCellDisplayRectangle(6, 1, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, delete.X + delete.Width / 2, delete.Y + delete.Height / 2, 0);
+            Answer(DialogResult.Yes, () => Call(grid, "OnMouseDown", click));
+
+            Assert.Equal(kept, Column(Rows("select Timesheet_id from tblTimesheet")));
+        }
+
+        [Fact]
         public void DeletingTheLastTimesheetAndExpenseClearsTheDownloadedLists()
         {
             Download("ORG1");

@@ -97,6 +97,21 @@ namespace TimeExpense.Tests
             Assert.Equal(1, hours.Value);
         }
 
+        [Fact]
+        public void TheTimeShowsTheSelectedActivityAfterOpeningAndAfterASave()
+        {
+            // A time left in the helper by an earlier window.
+            Helper.TimeHM = "01:30";
+            Helper.Seconds = "17";
+            OpenTimesheet("2.15");
+            Func<string> time = () => Get<Label>(mActivity, "lbltime1").Text + " " + Get<Label>(mActivity, "lblSec").Text;
+            Assert.Equal("02:15 05", time());
+
+            EditRow(0);
+            Save(Open<frmNewTimesheetActivity>(), new DateTime(2026, 12, 15), "CUS1", "SVC1", 3, 40);
+            Assert.Equal("03:40 05", time());
+        }
+
         private void EditRow(int row)
         {
             mGrid.Rows[row].Selected = true;
@@ -111,6 +126,7 @@ namespace TimeExpense.Tests
             Click(mActivity, "btnStartClock_Click");
             frmMinimize small = Open<frmMinimize>();
             Assert.True(small.Visible);
+            Assert.Equal(new System.Drawing.Size(240, 62), small.ClientSize);
             Assert.False(mActivity.Visible);
             Timer clock = Get<Timer>(mActivity, "secClock");
             for (int i = 0; i < 65; i++)
