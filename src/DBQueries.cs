@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace TimeExpense
 {
@@ -106,7 +107,7 @@ namespace TimeExpense
 
 		public static string TimesheetDetail_Update( string Timesheetdetail_id,float Duration,string Date,string Serviceitem_id,string Customer_id,string Project_id,int Is_billable,string Notes,string Payroll_id) 
 		{
-			return "update tblTimesheetDetail set Duration= "+Duration+",Date= '"+EscapeQuotes(Date)+"',Serviceitem_id='"+EscapeQuotes(Serviceitem_id)+"',\tCustomer_id='"+EscapeQuotes(Customer_id)+"', Project_id= '"+EscapeQuotes(Project_id)+"',Is_billable="+Is_billable+",Notes='"+Notes.Replace("'","''")+"',Payroll_id='"+EscapeQuotes(Payroll_id)+"' where Timesheetdetail_id='"+EscapeQuotes(Timesheetdetail_id)+"'";
+			return "update tblTimesheetDetail set Duration= "+Duration.ToString(CultureInfo.InvariantCulture)+",Date= '"+EscapeQuotes(Date)+"',Serviceitem_id='"+EscapeQuotes(Serviceitem_id)+"',\tCustomer_id='"+EscapeQuotes(Customer_id)+"', Project_id= '"+EscapeQuotes(Project_id)+"',Is_billable="+Is_billable+",Notes='"+Notes.Replace("'","''")+"',Payroll_id='"+EscapeQuotes(Payroll_id)+"' where Timesheetdetail_id='"+EscapeQuotes(Timesheetdetail_id)+"'";
 		}
 
 		public static string TimesheetDetail_Delete(string Timesheetdetail_id) 
@@ -116,7 +117,7 @@ namespace TimeExpense
 
 		public static string TimesheetDetail_Forward(string Timesheetdetail_id,string Timesheet_id)
 		{
-			return  "select td.TimesheetDetail_id,convert(nchar(10),td.Date,101),c.Customer_name,pr.Project_name,s.ServiceItem_name,pa.Payroll_name, td.Is_billable,td.Notes,td.Duration from tblTimesheetDetail td, tblCustomer c,tblProject pr,tblServiceItem s,tblPayroll pa where td.ServiceItem_id=s.ServiceItem_id  and td.Customer_id=c.Customer_id and td.Project_id=pr.Project_id and td.Payroll_id=pa.Payroll_id  and td.Timesheet_id='"+EscapeQuotes(Timesheet_id)+"' and td.Timesheetdetail_id> '"+EscapeQuotes(Timesheetdetail_id)+"'";
+			return  "select td.TimesheetDetail_id,convert(nchar(10),td.Date,101),c.Customer_name,pr.Project_name,s.ServiceItem_name,pa.Payroll_name, td.Is_billable,td.Notes,td.Duration from tblTimesheetDetail td, tblCustomer c,tblProject pr,tblServiceItem s,tblPayroll pa where td.ServiceItem_id=s.ServiceItem_id  and td.Customer_id=c.Customer_id and td.Project_id=pr.Project_id and td.Payroll_id=pa.Payroll_id  and td.Timesheet_id='"+EscapeQuotes(Timesheet_id)+"' and td.Timesheetdetail_id> '"+EscapeQuotes(Timesheetdetail_id)+"' order by td.Timesheetdetail_id";
 		}
 
 		public static string TimesheetDetail_Backward(string Timesheetdetail_id,string Timesheet_id)
@@ -131,7 +132,7 @@ namespace TimeExpense
 
 		public static string TimesheetDetail_First(string Timesheet_id)
 		{
-			return  "select td.Timesheetdetail_id,convert(nchar(10),td.Date,101),c.Customer_Name,pr.Project_name, s.Serviceitem_name,pa.Payroll_name, td.Is_billable,td.Notes,td.Duration from tblTimesheetDetail td, tblCustomer c,tblProject pr,tblServiceItem s,tblPayroll pa where td.ServiceItem_id=s.Serviceitem_id and td.Customer_id=c.Customer_id and td.Project_id=pr.Project_id and td.Payroll_id=pa.Payroll_id and td.Timesheet_id='"+EscapeQuotes(Timesheet_id)+"'";
+			return  "select td.Timesheetdetail_id,convert(nchar(10),td.Date,101),c.Customer_Name,pr.Project_name, s.Serviceitem_name,pa.Payroll_name, td.Is_billable,td.Notes,td.Duration from tblTimesheetDetail td, tblCustomer c,tblProject pr,tblServiceItem s,tblPayroll pa where td.ServiceItem_id=s.Serviceitem_id and td.Customer_id=c.Customer_id and td.Project_id=pr.Project_id and td.Payroll_id=pa.Payroll_id and td.Timesheet_id='"+EscapeQuotes(Timesheet_id)+"' order by td.Timesheetdetail_id";
 		}
 
 		public static string TimesheetDetail_Last(string Timesheet_id)
@@ -210,7 +211,7 @@ namespace TimeExpense
 
 		public static string ExpenseDetail_Update( string  Expensedetail_id,string Expense_id, string Expense_date, string   Customer_id, string Project_id, string Expensetype_id, int Is_billable, string Notes, string Payroll_id,float Amount,float Tax) 
 		{
-			return "update tblExpenseDetail set Expense_id='"+EscapeQuotes(Expense_id)+"',Expense_date='"+EscapeQuotes(Expense_date)+"',Customer_id='"+EscapeQuotes(Customer_id)+"',Project_id='"+EscapeQuotes(Project_id)+"',Expensetype_id= '"+EscapeQuotes(Expensetype_id)+"',Is_billable= "+Is_billable+",Notes='"+Notes.Replace("'","''")+"',Payroll_id='"+EscapeQuotes(Payroll_id)+"',Amount="+Amount+",Tax="+Tax+" where Expensedetail_id='"+EscapeQuotes(Expensedetail_id)+"'";
+			return "update tblExpenseDetail set Expense_id='"+EscapeQuotes(Expense_id)+"',Expense_date='"+EscapeQuotes(Expense_date)+"',Customer_id='"+EscapeQuotes(Customer_id)+"',Project_id='"+EscapeQuotes(Project_id)+"',Expensetype_id= '"+EscapeQuotes(Expensetype_id)+"',Is_billable= "+Is_billable+",Notes='"+Notes.Replace("'","''")+"',Payroll_id='"+EscapeQuotes(Payroll_id)+"',Amount="+Amount.ToString(CultureInfo.InvariantCulture)+",Tax="+Tax.ToString(CultureInfo.InvariantCulture)+" where Expensedetail_id='"+EscapeQuotes(Expensedetail_id)+"'";
 		}
 
 
@@ -223,7 +224,7 @@ namespace TimeExpense
 
 		public static string ExpenseDetail_Forward(string Expensedetail_id,string Expense_id)
 		{
-			return  "select ed.Expensedetail_id,convert(nchar(10),ed.Expense_date,101),c.Customer_name, pr.Project_name, et.expensetype_name,ed.Is_billable,ed.Notes,ed.Payroll_id,ed.Amount,ed.Tax from tblExpenseDetail ed,tblCustomer c,tblProject pr,tblExpenseType et where ed.Customer_id=c.Customer_id and ed.Project_id=pr.Project_id and ed.Expensetype_id=et.ExpensetypeSid  and ed.Expense_id='"+EscapeQuotes(Expense_id)+"' and ed.Expensedetail_id>'"+EscapeQuotes(Expensedetail_id)+"'";
+			return  "select ed.Expensedetail_id,convert(nchar(10),ed.Expense_date,101),c.Customer_name, pr.Project_name, et.expensetype_name,ed.Is_billable,ed.Notes,ed.Payroll_id,ed.Amount,ed.Tax from tblExpenseDetail ed,tblCustomer c,tblProject pr,tblExpenseType et where ed.Customer_id=c.Customer_id and ed.Project_id=pr.Project_id and ed.Expensetype_id=et.ExpensetypeSid  and ed.Expense_id='"+EscapeQuotes(Expense_id)+"' and ed.Expensedetail_id>'"+EscapeQuotes(Expensedetail_id)+"' order by ed.Expensedetail_id";
 		}
 		
 		public static string ExpenseDetail_Edit(string ExpenseDet_id)
@@ -491,13 +492,15 @@ namespace TimeExpense
 			return SqlArr;
 		}
 
+		private static readonly System.Random mRandom = new System.Random();
+
 		public static string CreateNewSid()
 		{
 			System.String sid = "";
 			System.DateTime now = System.DateTime.Now;
-			System.Random rnd = new System.Random();
+			System.Random rnd = mRandom;
 
-			sid = now.ToString("yyyyMMdd-hhmmss-") + rnd.Next(1000).ToString();
+			sid = now.ToString("yyyyMMdd-HHmmss-") + rnd.Next(1000).ToString();
 
 			return sid;
 		}

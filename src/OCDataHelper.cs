@@ -38,6 +38,7 @@ namespace TimeExpense
         /// </summary>
         public bool Login()
         {
+            LoginForm login = null;
             try{
                 mHelper = OfflineTEHelper.GetInstance();
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -54,7 +55,7 @@ namespace TimeExpense
                 mHelper.OfficeClipDriver = mDriver;
 
                 string url = Properties.Settings.Default.server;
-                LoginForm login = new LoginForm(mDriver);
+                login = new LoginForm(mDriver);
                 
                 Button btnLoginHelp = (Button)login.Controls.Find("btnHelp", true)[0];
                 if (btnLoginHelp != null)
@@ -111,6 +112,10 @@ namespace TimeExpense
             catch (Exception ex){
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 throw ex;
+            }
+            finally{
+                if (login != null)
+                    login.Dispose();
             }
         }
         private void btnLoginHelp_Click(object sender, EventArgs e)

@@ -154,7 +154,7 @@ namespace TimeExpense
                 SqlCeDataAdapter adapter = new SqlCeDataAdapter(selectQuery, SqlCE_Conn);
                 adapter.Fill(loginDS, "loginDetails");
                 int val = loginDS.Tables["loginDetails"].Rows.Count;                
-                UserName = userid.Substring(0, userid.IndexOf('@'));
+                UserName = userid.IndexOf('@') < 0 ? userid : userid.Substring(0, userid.IndexOf('@'));
                 string sid = string.Empty;
                 DataSet dsMem = MembersDS;
                 foreach (DataRow dr in dsMem.Tables[0].Rows)
@@ -177,7 +177,7 @@ namespace TimeExpense
                 SqlCeCommand loginCmd = new SqlCeCommand(insertUpdate, SqlCE_Conn);
                 loginCmd.ExecuteNonQuery();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             finally
             {
                 if (SqlCE_Conn != null && SqlCE_Conn.State == ConnectionState.Open)

@@ -53,7 +53,7 @@ namespace TimeExpense
 			
 			this.dgdFill();					
 			// The tray icon is static and outlives this form, so the handler checks IsDisposed
-			// before touching the window.
+			// before touching the window, and closing detaches it.
 			MasterForm.notifyIcon1.DoubleClick += new EventHandler(this.menuItem_Click);
 		}
 
@@ -106,8 +106,9 @@ namespace TimeExpense
 
 		private void tslEditActivity_Click(object sender, System.EventArgs e)
 		{
-			// Assumes a selected row; Edit is disabled only when the grid is empty, and an empty
-			// grid has no selection to read.
+			// Edit is disabled only when the grid is empty, and rows can still be left unselected.
+			if (this.dgdExpense.SelectedRows.Count == 0)
+				return;
 			mHelper.ExpenseDetailID = this.dgdExpense.SelectedRows[0].Cells["DetailId"].Value.ToString();
 			mHelper.Flag = "Edit";
 
@@ -244,7 +245,8 @@ namespace TimeExpense
 
 			catch(Exception ex)
 			{
-
+				if (mOfflineConn.State == System.Data.ConnectionState.Open)
+					mOfflineConn.Close();
 				MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
 				mLogger.WriteError("Expense Activity",ex.Message);
 			}
@@ -367,6 +369,7 @@ namespace TimeExpense
 
         private void frmExpenseActivity_FormClosing(object sender, FormClosingEventArgs e)
         {
+            MasterForm.notifyIcon1.DoubleClick -= new EventHandler(this.menuItem_Click);
             this.Owner.Visible = true;
         }
 

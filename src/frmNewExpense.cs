@@ -147,6 +147,7 @@ namespace TimeExpense
                 else
                 {
                     mLogger.WriteDebug("New Expense", "Could not get Organizations from OfficeClip");
+                    mOfflineConn.Close();
                     this.Close();
                     return;
                 }
@@ -158,6 +159,7 @@ namespace TimeExpense
             {
                 MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
                 mLogger.WriteError("New Expense", "Error Updating Offline Database. \r\n Error: " + ex.Message);
+                mOfflineConn.Close();
             }
         }
 
@@ -186,9 +188,10 @@ namespace TimeExpense
         private void cmbOrganization_SelectedIndexChanged(object sender, EventArgs e)
         {
             //
-            // Ignoring the form's load event (SelectedIndexChanged is called in this event also)
+            // Ignoring the form's load event (SelectedIndexChanged is called in this event also),
+            //      and a saved organization that is no longer in the list
             //
-            if (cmbOrganization.SelectedValue is DataRowView)
+            if (cmbOrganization.SelectedValue == null || cmbOrganization.SelectedValue is DataRowView)
                 return;
 
             this.Org_Id = cmbOrganization.SelectedValue.ToString();
@@ -235,14 +238,13 @@ namespace TimeExpense
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            this.Org_Id = cmbOrganization.SelectedValue.ToString();
-
             try
             {
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 if (cmbOrganization.SelectedIndex >= 0)
                 {
+                    this.Org_Id = cmbOrganization.SelectedValue.ToString();
                     if ((this.Org_Id != null) && (dtpPeriodStart.Text != "") && (mHelper.UserId != null) && (mHelper.UserName != null))
                     {
                         mHelper.OfficeClipDriver.SetOrganization(this.Org_Id);
@@ -334,6 +336,7 @@ namespace TimeExpense
                     ch = MessageBox.Show("You have already created an Expense Report for this week and for this group.\r\n" +
                         "Are you sure you want to create duplicate Expense.", "Warning!", MessageBoxButtons.YesNo,
                         MessageBoxIcon.Warning);
+                    break;
                 }
             }
             if (ch == DialogResult.Yes)

@@ -5,6 +5,7 @@ using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using OfficeClip.Tools.Utility;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace TimeExpense
 {
@@ -264,10 +265,10 @@ namespace TimeExpense
                 // Mono's DateTimePicker reads Text only in its own custom format, so dates go to Value.
                 dtpDate.Value = Convert.ToDateTime(dateString);
 
-                string _paymentAmount = ds.Tables[0].Rows[0].ItemArray[8].ToString();
+                string _paymentAmount = Convert.ToString(ds.Tables[0].Rows[0].ItemArray[8], CultureInfo.InvariantCulture);
                 txtAmount.Text = _paymentAmount;
 
-                string _paymentTaxes = ds.Tables[0].Rows[0].ItemArray[9].ToString();
+                string _paymentTaxes = Convert.ToString(ds.Tables[0].Rows[0].ItemArray[9], CultureInfo.InvariantCulture);
                 txtTax.Text = _paymentTaxes;
 
                 string _notes = ds.Tables[0].Rows[0].ItemArray[6].ToString();
@@ -1013,8 +1014,8 @@ namespace TimeExpense
                 , intBillable
                 , txtNotes.Text.Trim()
                 , cmbPaymentMethod.SelectedValue.ToString()
-                , float.Parse(txtAmount.Text.Trim())
-                , float.Parse(txtTax.Text.Trim()));
+                , float.Parse(txtAmount.Text.Trim(), CultureInfo.InvariantCulture)
+                , float.Parse(txtTax.Text.Trim(), CultureInfo.InvariantCulture));
 
                 #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
@@ -1113,6 +1114,12 @@ namespace TimeExpense
                                     {
                                         mLogger.WriteInfo("Expense Activity", "New Expense Activity added Successfully for [" + actualDate.ToString("dd MMM yyyy") + "]");
                                         Close();
+                                    }
+                                    else
+                                    {
+                                        // Its details were not saved, so the new row goes too and Save inserts it again.
+                                        mOfflineConn.Open();
+                                        new SqlCeCommand(DBQueries.ExpenseDetail_Delete(mExpenseDetID), mOfflineConn).ExecuteNonQuery();
                                     }
                                 }
                             }
@@ -1427,7 +1434,12 @@ namespace TimeExpense
             try
             {
                 //update				
-                Records_Update_In_tblExpenseDetail();
+                // Stays on this entry when its changes could not be saved.
+                if (Records_Update_In_tblExpenseDetail() != 1)
+                {
+                    Cursor.Current = Cursors.Arrow;
+                    return;
+                }
                 Records_Update_in_Panels();
 
 
@@ -1474,7 +1486,11 @@ namespace TimeExpense
             DataSet ds = new DataSet();
             try
             {
-                Records_Update_In_tblExpenseDetail();
+                if (Records_Update_In_tblExpenseDetail() != 1)
+                {
+                    Cursor.Current = Cursors.Arrow;
+                    return;
+                }
                 Records_Update_in_Panels();
 
                 string query_str = DBQueries.ExpenseDetail_Backward(mExpenseDetID, mHelper.ExpenseID);
@@ -1521,7 +1537,11 @@ namespace TimeExpense
             DataSet ds = new DataSet();
             try
             {
-                Records_Update_In_tblExpenseDetail();
+                if (Records_Update_In_tblExpenseDetail() != 1)
+                {
+                    Cursor.Current = Cursors.Arrow;
+                    return;
+                }
                 Records_Update_in_Panels();
 
                 string query_str = DBQueries.ExpenseDetail_First(mHelper.ExpenseID);
@@ -1551,7 +1571,7 @@ namespace TimeExpense
                 MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
                 mLogger.WriteError("NewExpense Activity", exp.Message);
             }
-            Cursor.Current = Cursors.WaitCursor;
+            Cursor.Current = Cursors.Arrow;
         }
 
         private void btnLast_Click(object sender, System.EventArgs e)
@@ -1562,7 +1582,11 @@ namespace TimeExpense
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                Records_Update_In_tblExpenseDetail();
+                if (Records_Update_In_tblExpenseDetail() != 1)
+                {
+                    Cursor.Current = Cursors.Arrow;
+                    return;
+                }
                 Records_Update_in_Panels();
 
                 string query_str = DBQueries.ExpenseDetail_Last(mHelper.ExpenseID);
@@ -1593,7 +1617,7 @@ namespace TimeExpense
                 MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
                 mLogger.WriteError("NewExpense Activity", exp.Message);
             }
-            Cursor.Current = Cursors.WaitCursor;
+            Cursor.Current = Cursors.Arrow;
 
         }
 

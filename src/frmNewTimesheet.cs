@@ -28,7 +28,7 @@ namespace TimeExpense
 
         private void cmbOrganization_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!(cmbOrganization.SelectedValue is DataRowView))
+            if (cmbOrganization.SelectedValue != null && !(cmbOrganization.SelectedValue is DataRowView))
             {
                 Org_Id = cmbOrganization.SelectedValue.ToString();
 
@@ -38,14 +38,14 @@ namespace TimeExpense
                 selTimeSheetAdp.Fill(dstimesheets);
 
                 DataSet dstimesheetesxport = new DataSet();
-                SqlCeDataAdapter selTimeSheetExpAdp = new SqlCeDataAdapter("select * from tbltimesheet", mConnection);
+                SqlCeDataAdapter selTimeSheetExpAdp = new SqlCeDataAdapter("select * from tblexpense", mConnection);
                 selTimeSheetExpAdp.Fill(dstimesheetesxport);
 
                 if (strOrg != string.Empty)
                 {
                     if (Org_Id != strOrg)
                     {
-                        if (dstimesheets.Tables[0].Rows.Count > 0 && dstimesheetesxport.Tables[0].Rows.Count > 0)
+                        if (dstimesheets.Tables[0].Rows.Count > 0 || dstimesheetesxport.Tables[0].Rows.Count > 0)
                         {
                             DialogResult dialogResult = MessageBox.Show("You already created Timesheet/Expense for other organization.\nIf you continue any saved Timesheets/Expenses (offline) will be deleted.\nAlternatively you can choose \"No\" now and upload the Timesheet/Expense to OfficeClip. \n\nDo you want to continue ? \n", "Warning!", MessageBoxButtons.YesNo, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button2);
 
@@ -162,6 +162,7 @@ namespace TimeExpense
                 else
                 {
                     mLogger.WriteDebug("New Timesheet", "Could not get Organizations from OfficeClip");
+                    mConnection.Close();
                     Close();
                     return;
                 }
@@ -173,6 +174,7 @@ namespace TimeExpense
             catch (Exception ex)
             {
                 mLogger.WriteError("New Timesheet", "Error Updating Offline Database. \r\nError: " + ex.Message);
+                mConnection.Close();
                 Close();
             }
         }
@@ -226,7 +228,7 @@ namespace TimeExpense
                 }
 
             }
-            catch (System.Data.SqlClient.SqlException ex)
+            catch (SqlCeException ex)
             {
                 MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
                 mLogger.WriteError("NewTimeSheet", ex.Message);
@@ -263,6 +265,7 @@ namespace TimeExpense
                     Org_Id.Equals(dr["Organization_id"].ToString()))
                 {
                     dialogResult = MessageBox.Show("You have already created a timesheet for this week and for this organization.\r\nAre you sure you want to create duplicate timesheet.", "Warning!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                    break;
                 }
             }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlServerCe;
+using System.Globalization;
 using System.Windows.Forms;
 using OfficeClip.Tools.Utility;
 
@@ -185,7 +186,7 @@ namespace TimeExpense
 
         private int Records_Update_In_tblTimesheetDetail()
         {
-            return Execute(DBQueries.TimesheetDetail_Update(mTimesheetDetID, float.Parse(Duration()), dtpDate.Text,
+            return Execute(DBQueries.TimesheetDetail_Update(mTimesheetDetID, float.Parse(Duration(), CultureInfo.InvariantCulture), dtpDate.Text,
                 cmbServiceItem.SelectedValue.ToString(), cmbCustomer.SelectedValue.ToString(), cmbProjects.SelectedValue.ToString(),
                 chkBillable.Checked ? 1 : 0, txtNotes.Text.Trim(), cmbPayroll.SelectedValue.ToString()));
         }

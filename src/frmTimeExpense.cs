@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Drawing;
+using System.Globalization;
 using TimeExpense.Properties;
 using OfficeClip.Tools.Utility;
 using OfficeClip.Interfaces.Driver.OfficeClip;
@@ -119,8 +120,9 @@ namespace TimeExpense
                     mCommand = new SqlCeCommand(commandText, mOfflineConn);
                     mCommand.ExecuteNonQuery();
                 }
+                mOfflineConn.Close();
             }
-            catch (SqlException)
+            catch (SqlCeException)
             {
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
@@ -244,7 +246,7 @@ namespace TimeExpense
                 foreach (DataRow row in ds.Tables[0].Rows)
                 {
                     double timeDuration = Convert.ToDouble(row["timeDuration"]);
-                    string timedur = timeDuration.ToString();
+                    string timedur = timeDuration.ToString(CultureInfo.InvariantCulture);
                     string[] parts = timedur.Split('.');
                     // A whole number prints with no decimal point, so it is sent unchanged.
                     if (parts.Length > 1)
@@ -255,12 +257,11 @@ namespace TimeExpense
                             parts[1] = parts[1] + "0";
                         double minValue = Convert.ToDouble(parts[1]);                       
                         minValue = minValue / 60;
-                        parts[1] = minValue.ToString();
-                        // Keeps the hour part and appends the fraction of the converted minutes,
-                        // starting at its decimal point.
-                        timedur = parts[0] + parts[1].Substring(parts[1].IndexOf('.'), parts[1].Length - 1);
+                        // Adds the converted minutes to the hours, so 60 minutes or more carry
+                        // into the hours: 7.75 gives 8.25.
+                        timedur = (Convert.ToDouble(parts[0]) + minValue).ToString(CultureInfo.InvariantCulture);
                     }
-                    row["timeDuration"] = Convert.ToDouble(timedur);
+                    row["timeDuration"] = Convert.ToDouble(timedur, CultureInfo.InvariantCulture);
                 }
                 // The local connection is closed before the network call, so it is not held open
                 // while the service responds.
@@ -332,7 +333,7 @@ namespace TimeExpense
                         mLogger.WriteInfo("Timesheet", string.Format("Timesheet {0} could not be deleted.", period));
                     }
                 }
-                catch (SqlException ex)
+                catch (SqlCeException ex)
                 {
                     mLogger.WriteError("Timesheet", string.Format("Timesheet {0} could not be deleted. \r\n Error: {1}", period, ex.Message));
                 }
@@ -917,7 +918,7 @@ namespace TimeExpense
                     }
                 }
             }
-            catch (SqlException SQLEx)
+            catch (Exception SQLEx)
             {
                 MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
                 mLogger.WriteError("TimeExpense", SQLEx.Message);

@@ -8,6 +8,7 @@ using System.Data.SqlServerCe;
 using OfficeClip.Tools.Utility;
 using OfficeClip.Interfaces.UserControl.Login;
 using System.Collections.Generic;
+using System.Globalization;
 using OfficeClip.Interfaces.Driver.OfficeClip;
 
 namespace TimeExpense
@@ -52,7 +53,7 @@ namespace TimeExpense
             dgdFill();
 
             // Double-clicking the tray icon brings this form back. The handler is attached to a
-            // shared icon, so it checks IsDisposed.
+            // shared icon, so it checks IsDisposed, and closing detaches it.
             MasterForm.notifyIcon1.DoubleClick += new EventHandler(menuItem_Click);
         }
 
@@ -196,7 +197,7 @@ namespace TimeExpense
                 #endregion
 
             }
-            catch (SqlException mSqlException)
+            catch (SqlCeException mSqlException)
             {
                 MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
                 mLogger.WriteError("TimesheetActivity", "Saving Time Activity Failed. Error : " + mSqlException.Message);
@@ -222,6 +223,8 @@ namespace TimeExpense
 
         private void tslEditActivity_Click(object sender, EventArgs e)
         {
+            if (dgdTimesheet.SelectedRows.Count == 0)
+                return;
             mHelper.TimesheetDetID = dgdTimesheet.SelectedRows[0].Cells["DetailId"].Value.ToString();
             if (mTimesheetDetID == mHelper.TimesheetDetID)
             {
@@ -313,8 +316,9 @@ namespace TimeExpense
                     }
                 }
                 // The labels follow the counter only while the clocked row is selected. Otherwise
-                // they keep showing the selected row's saved duration.
-                if (mTimesheetDetID == dgdTimesheet.SelectedRows[0].Cells["DetailId"].Value.ToString())
+                // they keep showing the selected row's saved duration, or stay as they are when no
+                // row is selected.
+                if (dgdTimesheet.SelectedRows.Count > 0 && mTimesheetDetID == dgdTimesheet.SelectedRows[0].Cells["DetailId"].Value.ToString())
                 {
                     lbltime1.Text = GetTime();
                     lblSec.Text = GetTime1();
@@ -379,11 +383,15 @@ namespace TimeExpense
                     // The clocked id is shared through the helper so other forms can tell which
                     // activity is being timed.
                     mHelper.ClockedTimesheetDetID = mTimesheetDetID;
-                    // Starting the clock always shrinks the window into the small view.
-                    MinimizeForm();
+                    // A started clock always shrinks the window into the small view.
+                    if (_startClock)
+                        MinimizeForm();
                 }
                 else
                 {
+                    // With no row selected, the clocked row is selected again, so its time is saved.
+                    if (dgdTimesheet.SelectedRows.Count == 0)
+                        dgdTimesheet.Rows[Index].Selected = true;
                     if (secClock.Enabled)
                         secClock.Stop();
                     btnMinimize.Enabled = false;
@@ -402,14 +410,17 @@ namespace TimeExpense
                     MasterForm.notifyIcon1.Text = "OfficeClip Offline TE";
                 }
             }
-            catch (Exception)
+            catch (Exception mException)
             {
-
+                MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
+                mLogger.WriteError("TimesheetActivity", mException.Message);
             }
         }
 
         private void MinimizeForm()
         {
+            if (dgdTimesheet.SelectedRows.Count == 0)
+                dgdTimesheet.Rows[Index].Selected = true;
             // The current time is stored in the helper for the small view and for a later Load.
             mHelper.TimeHM = lbltime1.Text;
             mHelper.Seconds = lblSec.Text;
@@ -476,6 +487,7 @@ namespace TimeExpense
                 DataSet mds_Table = new DataSet();
                 SqlCeDataAdapter daAdapter = new SqlCeDataAdapter(strSqlSelect, mOfflineConn);
                 daAdapter.Fill(mds_Table);
+                mOfflineConn.Close();
 
                 int rows = mds_Table.Tables[0].Rows.Count;
                 if (rows >= 1)
@@ -498,7 +510,8 @@ namespace TimeExpense
                         // Duration is stored as a decimal hours.minutes value. The dot becomes a
                         // colon, and values under 10 get a leading zero. For example, 1.30 shows
                         // as "01:30" and 12.05 as "12:05".
-                        string duration = float.Parse(mds_Table.Tables[0].Rows[i]["Duration"].ToString()) < 10 ? "0" + mds_Table.Tables[0].Rows[i]["Duration"].ToString().Replace(".", ":") : mds_Table.Tables[0].Rows[i]["Duration"].ToString().Replace(".", ":");
+                        string stored = Convert.ToString(mds_Table.Tables[0].Rows[i]["Duration"], CultureInfo.InvariantCulture);
+                        string duration = float.Parse(stored, CultureInfo.InvariantCulture) < 10 ? "0" + stored.Replace(".", ":") : stored.Replace(".", ":");
                         // Seconds are kept in a separate secDuration column, padded to two digits
                         // and appended. A secDuration of 5 turns "01:30" into "01:30:05". The
                         // Duration cell must keep this three-part shape, because other handlers
@@ -511,9 +524,10 @@ namespace TimeExpense
                             isBillable = "Yes";
 
                         // The clock icon is shown only on the row whose detail id matches the
-                        // running clock.
+                        // running clock, and Index keeps that row's place.
                         if (mTimesheetDetID == timeSheetId)
                         {
+                            Index = i;
                             dgdTimesheet.Rows.Add(timeSheetId, Resources.timesheet, date, custname, projectname, serviceitemname, payrollname, duration, isBillable);
                         }
                         else
@@ -608,9 +622,9 @@ namespace TimeExpense
                 {
 
                     string timeStr = dgdTimesheet.SelectedRows[0].Cells["Duration"].Value.ToString();
-                    lbltime1.Text = timeStr.Replace(".", ":");
                     string[] cMin = new string[] { ":" };
                     string[] tim = timeStr.Split(cMin, StringSplitOptions.None);
+                    lbltime1.Text = tim[0] + ":" + tim[1];
                     // While a clock runs, selecting another activity shows its saved hours and
                     // minutes with the seconds at "00".
                     lblSec.Text = "00";
@@ -668,9 +682,9 @@ namespace TimeExpense
                 {
 
                     string timeStr = dgdTimesheet.SelectedRows[0].Cells["Duration"].Value.ToString();
-                    lbltime1.Text = timeStr.Replace(".", ":");
                     string[] cMin = new string[] { ":" };
                     string[] tim = timeStr.Split(cMin, StringSplitOptions.None);
+                    lbltime1.Text = tim[0] + ":" + tim[1];
                     lblSec.Text = "00";
                 }
                 #endregion
@@ -749,6 +763,7 @@ namespace TimeExpense
             else
             {
                 e.Cancel = false;
+                MasterForm.notifyIcon1.DoubleClick -= new EventHandler(menuItem_Click);
                 Owner.Visible = true;
             }
         }

@@ -40,14 +40,19 @@ namespace TimeExpense.Tests
             {
                 Get<DateTimePicker>(editor, "dtpDate").Value = new DateTime(2026, 12, 16);
                 Get<ComboBox>(editor, "cmbExpenseItem").SelectedValue = "EXP2";
-                Get<TextBox>(editor, "txtHotelName").Text = "Grand";
-                Get<TextBox>(editor, "txtHotelCity").Text = "Paris";
                 Get<ComboBox>(editor, "cmbPaymentMethod").SelectedValue = "2";
                 Get<TextBox>(editor, "txtAmount").Text = "120.5";
+                // First without the hotel's details, which are asked for.
+                Click(editor, "btnSave_Click");
+                Get<TextBox>(editor, "txtHotelName").Text = "Grand";
+                Get<TextBox>(editor, "txtHotelCity").Text = "Paris";
                 Click(editor, "btnSave_Click");
             });
 
-            Assert.Equal(new[] { "Dec 16", "", "", "Hotel", "120.50", "Yes" }, Cells(Get<DataGridView>(expense, "dgdExpense"), 0).Skip(1));
+            Assert.Equal(new[] { "Please give all Details of Hotel Stay " }, Messages);
+            DataGridView grid = Get<DataGridView>(expense, "dgdExpense");
+            Assert.Equal(new[] { "Dec 16", "", "", "Hotel", "120.50", "Yes" }, Cells(grid, 0).Skip(1));
+            Assert.Equal(1, grid.Rows.Count);
             Assert.Equal("Grand Paris", string.Join(" ", Rows("select Hotel_name, City from tblExpenseTypeHotel").Rows[0].ItemArray));
         }
 
@@ -69,6 +74,45 @@ namespace TimeExpense.Tests
             Assert.Equal("1.00", Get<TextBox>(editor, "txtAmount").Text);
             Click(editor, "btnPrevious_Click");
             Assert.Equal("1.00", Get<TextBox>(editor, "txtAmount").Text);
+
+            // An entry that cannot be saved is not left.
+            Get<TextBox>(editor, "txtAmount").Text = "";
+            Answer(DialogResult.OK, () => Click(editor, "btnNext_Click"));
+            Assert.Equal("", Get<TextBox>(editor, "txtAmount").Text);
+            Assert.StartsWith("Unexpected error occured!", Assert.Single(Messages));
+        }
+
+        [Fact]
+        public void EditWithNoActivitySelectedOpensNothing()
+        {
+            Download("ORG1");
+            CreateExpense("EX1", "1");
+            frmExpenseActivity expense = OpenExpense(0);
+
+            Get<DataGridView>(expense, "dgdExpense").ClearSelection();
+            Click(expense, "tslEditActivity_Click");
+
+            Assert.Empty(Application.OpenForms.OfType<frmNewExpenseActivity>());
+        }
+
+        [Fact]
+        public void AnAmountIsSavedWithADecimalComma()
+        {
+            Download("ORG1");
+            CreateExpense("EX1");
+            Sql(DBQueries.ExpenseDetail_Insert("EX1", "Dec 15, 2026", "-1", "-1", "EXP6", 1, "", "1", "12.5", "1.5"));
+
+            WithDecimalComma(() =>
+            {
+                frmExpenseActivity expense = OpenExpense(0);
+                Click(expense, "tslEditActivity_Click");
+                frmNewExpenseActivity editor = Open<frmNewExpenseActivity>();
+                Get<TextBox>(editor, "txtAmount").Text = "13.75";
+                Answer(DialogResult.OK, () => Click(editor, "btnSave_Click"));
+            });
+
+            Assert.Empty(Messages);
+            Assert.Equal("13.75 1.50", string.Join(" ", Rows("select Amount, Tax from tblExpenseDetail").Rows[0].ItemArray));
         }
     }
 }

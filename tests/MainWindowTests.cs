@@ -84,6 +84,36 @@ namespace TimeExpense.Tests
         }
 
         [Fact]
+        public void DeletesThatTheDatabaseRefusesAreLoggedAndTheWindowStays()
+        {
+            Download("ORG1");
+            CreateTimesheet("TS1", "1.00");
+            frmTimeExpense main = OpenMain();
+
+            Refuse("delete", "tblTimesheet");
+            Answer(DialogResult.Yes, () => ClickCell(main, "dgdTimesheets", "dgdTimesheet_CellClick", 6));
+            Assert.Equal("TS1", Column(Rows("select Timesheet_id from tblTimesheet")));
+            Assert.Contains("could not be deleted", File.ReadAllText(Path.Combine(Folder, "log.html")));
+
+            Sql("drop trigger refuse_delete_tblTimesheet");
+            Refuse("delete", "tblOrganization");
+            Answer(DialogResult.Yes, () => ClickCell(main, "dgdTimesheets", "dgdTimesheet_CellClick", 6));
+            Assert.Empty(Rows("select * from tblTimesheet").Rows);
+        }
+
+        [Fact]
+        public void ExpensesThatCannotBeReadAreReportedAndTheWindowOpens()
+        {
+            Download("ORG1");
+            CreateExpense("EX1", "10");
+
+            // Its calendar reads no year 2026.
+            InCulture(System.Globalization.CultureInfo.GetCultureInfo("ar-SA"), () => Answer(DialogResult.OK, () => OpenMain()));
+
+            Assert.StartsWith("Unexpected error occured!", Assert.Single(Messages));
+        }
+
+        [Fact]
         public void UploadedTimesheetIsStoredOnTheServerAndRemovedLocally()
         {
             frmTimeExpense main = OpenMain();
@@ -92,7 +122,7 @@ namespace TimeExpense.Tests
             Sql(DBQueries.TimesheetDetail_Insert(id, "1.30", "0", "Dec 15, 2026", "SVC1", "CUS1", "PRJ1", 1, "Mockups", "PAY1"));
             main.GridTS_Load();
 
-            Answer(DialogResult.OK, () => ClickCell(main, "dgdTimesheets", "dgdTimesheet_CellClick", 7));
+            WithDecimalComma(() => Answer(DialogResult.OK, () => ClickCell(main, "dgdTimesheets", "dgdTimesheet_CellClick", 7)));
 
             Assert.Contains(Messages, m => m.StartsWith("Timesheet Details Uploaded Successfully"));
             Assert.Empty(Rows("select * from tblTimesheet").Rows);

@@ -43,7 +43,7 @@ namespace TimeExpense.Tests
         public void SwitchingOrganizationDeletesTheOtherOrganizationsDataAfterTheWarning()
         {
             Download("ORG1");
-            CreateTimesheet("TS1", "1.30");
+            CreateExpense("EX1", "12.5");
             frmTimeExpense main = OpenMain();
 
             Answer(DialogResult.Yes, () =>
@@ -53,9 +53,39 @@ namespace TimeExpense.Tests
             });
 
             Assert.StartsWith("You already created Timesheet/Expense for other organization.", Assert.Single(Messages));
-            Assert.Empty(Rows("select * from tblTimesheet").Rows);
-            Assert.Empty(Rows("select * from tblTimesheetDetail").Rows);
+            Assert.Empty(Rows("select * from tblExpense").Rows);
+            Assert.Empty(Rows("select * from tblExpenseDetail").Rows);
             Assert.Equal("-1 CUS3", Column(Rows("select Customer_id from tblCustomer")));
+        }
+
+        [Fact]
+        public void ASavedOrganizationNoLongerListedIsLeftForTheUserToChoose()
+        {
+            TimeExpense.Properties.Settings.Default.Org_id = "GONE";
+            frmTimeExpense main = OpenMain();
+
+            Answer(DialogResult.OK, () =>
+            {
+                Click(main, "tslNewTimesheet_Click");
+                Assert.True(Open<frmNewTimesheet>().Visible);
+                Open<frmNewTimesheet>().Close();
+                Click(main, "tslNewExpense_Click");
+                Click(Open<frmNewExpense>(), "btnSave_Click");
+            });
+
+            Assert.Equal(new[] { "You should select an Organization" }, Messages);
+        }
+
+        [Fact]
+        public void ATimesheetThatTheDatabaseRefusesIsReported()
+        {
+            frmTimeExpense main = OpenMain();
+            Refuse("insert", "tblTimesheet");
+
+            SaveNew<frmNewTimesheet>(main, "tslNewTimesheet_Click");
+
+            Assert.StartsWith("Unexpected error occured!", Assert.Single(Messages));
+            Assert.Contains("database or disk is full", File.ReadAllText(Path.Combine(Folder, "log.html")));
         }
     }
 }

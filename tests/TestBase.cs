@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlServerCe;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -77,6 +78,31 @@ namespace TimeExpense.Tests
             conn.Open();
             try { return new SqlCeCommand(sql, conn).ExecuteNonQuery(); }
             finally { conn.Close(); }
+        }
+
+        /// <summary>Makes the database refuse a command on the table, as a full disk would.</summary>
+        protected void Refuse(string command, string table)
+        {
+            Sql("create trigger refuse_" + command + "_" + table + " before " + command + " on " + table +
+                " begin select raise(abort, 'database or disk is full'); end");
+        }
+
+        /// <summary>Runs the action under the culture.</summary>
+        protected static void InCulture(CultureInfo culture, Action action)
+        {
+            CultureInfo old = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            try { action(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = old; }
+        }
+
+        /// <summary>Runs the action under en-US set to a comma as its decimal separator.</summary>
+        protected static void WithDecimalComma(Action action)
+        {
+            var comma = (CultureInfo)CultureInfo.GetCultureInfo("en-US").Clone();
+            comma.NumberFormat.NumberDecimalSeparator = ",";
+            comma.NumberFormat.NumberGroupSeparator = ".";
+            InCulture(comma, action);
         }
 
         protected DataTable Rows(string select)

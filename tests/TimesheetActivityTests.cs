@@ -112,6 +112,21 @@ namespace TimeExpense.Tests
             Assert.Equal("03:40 05", time());
         }
 
+        [Fact]
+        public void ADurationIsShownAndSavedWithADecimalComma()
+        {
+            WithDecimalComma(() => Answer(DialogResult.OK, () =>
+            {
+                OpenTimesheet("1.30");
+                Assert.Equal("01:30:05", Cells(mGrid, 0)[7]);
+                EditRow(0);
+                Save(Open<frmNewTimesheetActivity>(), new DateTime(2026, 12, 15), "CUS1", "SVC1", 2, 45);
+            }));
+
+            Assert.Empty(Messages);
+            Assert.Equal("2.45", Column(Rows("select Duration from tblTimesheetDetail")));
+        }
+
         private void EditRow(int row)
         {
             mGrid.Rows[row].Selected = true;
@@ -143,6 +158,50 @@ namespace TimeExpense.Tests
             Assert.Equal("1.31 10", string.Join(" ", Rows("select Duration, secDuration from tblTimesheetDetail").Rows[0].ItemArray));
             mMain.GridTS_Load();
             Assert.Equal("1:31", Cells(Get<DataGridView>(mMain, "dgdTimesheets"), 0)[4]);
+        }
+
+        [Fact]
+        public void TheClockKeepsItsTimeWhenNoActivityIsSelected()
+        {
+            OpenTimesheet("1.00", "1.30", "2.00");
+            mGrid.Rows[1].Selected = true;
+            Click(mActivity, "btnStartClock_Click");
+            Timer clock = Get<Timer>(mActivity, "secClock");
+            mActivity.Visible = true;
+            // An activity before the clocked one goes while the clock runs.
+            mGrid.ClearSelection();
+            EditRow(0);
+            Answer(DialogResult.Yes, () => Click(Open<frmNewTimesheetActivity>(), "btnDelete_Click"));
+            Messages.Clear();
+
+            Answer(DialogResult.OK, () =>
+            {
+                mGrid.ClearSelection();
+                for (int i = 0; i < 70; i++)
+                    mActivity.Timer_Tick1(clock, EventArgs.Empty);
+                Click(mActivity, "tslEditActivity_Click");
+                Click(mActivity, "btnMinimize_Click");
+                mActivity.Visible = true;
+                mGrid.ClearSelection();
+                Click(mActivity, "btnStartClock_Click");
+            });
+
+            Assert.Empty(Messages);
+            Assert.Equal("1.31 15 2.00 5", string.Join(" ", Rows("select Duration, secDuration from tblTimesheetDetail").Rows.Cast<System.Data.DataRow>().SelectMany(r => r.ItemArray)));
+        }
+
+        [Fact]
+        public void AClockStopThatTheDatabaseRefusesIsReportedAndTheClockStops()
+        {
+            OpenTimesheet("1.30");
+            Refuse("update", "tblTimesheetDetail");
+
+            Click(mActivity, "btnStartClock_Click");
+            Answer(DialogResult.OK, () => Click(mActivity, "btnStartClock_Click"));
+
+            Assert.StartsWith("Unexpected error occured!", Assert.Single(Messages));
+            Assert.Contains("Saving Time Activity Failed", System.IO.File.ReadAllText(System.IO.Path.Combine(Folder, "log.html")));
+            Assert.Equal(string.Empty, Helper.ClockedTimesheetDetID);
         }
     }
 }

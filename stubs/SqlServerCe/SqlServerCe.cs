@@ -1,7 +1,7 @@
 // Stand-in for SQL Server Compact (System.Data.SqlServerCe), which has no build for Linux or Mono.
 // It keeps the database in a SQLite file through Mono.Data.Sqlite, translates the parts of SQL Server
 // Compact's dialect that the program writes, and returns values typed as SQL Server Compact returns
-// them. Only the members that the program calls are here.
+// them; SQLite's errors come as SqlCeException. Only the members that the program calls are here.
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -18,6 +18,12 @@ namespace System.Data.SqlServerCe
         }
 
         public int NativeError { get; private set; }
+
+        // SQLite's errors reach the program as SQL Server Compact's exception, with SQLite's code.
+        internal static SqlCeException From(SqliteException ex)
+        {
+            return new SqlCeException(ex.Message, (int)ex.ErrorCode);
+        }
     }
 
     public class SqlCeConnection
@@ -135,8 +141,15 @@ namespace System.Data.SqlServerCe
 
         public int ExecuteNonQuery()
         {
-            using (SqliteCommand command = ToSqlite(null))
-                return command.ExecuteNonQuery();
+            try
+            {
+                using (SqliteCommand command = ToSqlite(null))
+                    return command.ExecuteNonQuery();
+            }
+            catch (SqliteException ex)
+            {
+                throw SqlCeException.From(ex);
+            }
         }
 
         // Parameters take their value from the row's source column when a row is given.
@@ -214,6 +227,10 @@ namespace System.Data.SqlServerCe
                     }
                 }
             }
+            catch (SqliteException ex)
+            {
+                throw SqlCeException.From(ex);
+            }
             finally
             {
                 if (!wasOpen)
@@ -231,7 +248,16 @@ namespace System.Data.SqlServerCe
                 if (row.RowState != DataRowState.Added)
                     continue;
                 using (SqliteCommand command = InsertCommand.ToSqlite(row))
-                    count += command.ExecuteNonQuery();
+                {
+                    try
+                    {
+                        count += command.ExecuteNonQuery();
+                    }
+                    catch (SqliteException ex)
+                    {
+                        throw SqlCeException.From(ex);
+                    }
+                }
                 row.AcceptChanges();
             }
             return count;
