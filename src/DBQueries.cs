@@ -498,9 +498,8 @@ namespace TimeExpense
 		{
 			System.String sid = "";
 			System.DateTime now = System.DateTime.Now;
-			System.Random rnd = mRandom;
 
-			sid = now.ToString("yyyyMMdd-HHmmss-") + rnd.Next(1000).ToString();
+			sid = now.ToString("yyyyMMdd-HHmmss-") + mRandom.Next(1000).ToString();
 
 			return sid;
 		}
