@@ -37,7 +37,7 @@ namespace TimeExpense
 
         private void ShowTime()
         {
-            lblTime.Text = mActivity.GetTime() + ":" + mActivity.GetTime1();
+            lblTime.Text = mActivity.GetTime() + ":" + mActivity.GetSeconds();
             MasterForm.notifyIcon1.Text = mActivity.GetTime();
         }
 

@@ -83,7 +83,7 @@ namespace TimeExpense
             Owner.Visible = false;
 
             secClock = new Timer();
-            secClock.Tick += new EventHandler(Timer_Tick1);
+            secClock.Tick += new EventHandler(secClock_Tick);
             secClock.Interval = 1000;
             string min, hrs, sec;
 
@@ -111,7 +111,7 @@ namespace TimeExpense
                 {
                     secClock.Start();
                     if (mTimesheetDetID == dgdTimesheet.SelectedRows[0].Cells["DetailId"].Value.ToString())
-                        lblSec.Text = GetTime1();
+                        lblSec.Text = GetSeconds();
                 }
                 // With an empty grid there is no selected row, so the labels are reset to zero.
                 if (dgdTimesheet.Rows.Count == 0)
@@ -267,16 +267,16 @@ namespace TimeExpense
             mHelper.TimesheetDetID = String.Empty;
         }
 
-        public string GetTime1()
+        public string GetSeconds()
         {
-            string strTime1 = "";
+            string strSeconds = "";
             // This pads the seconds to two digits. 7 gives "07".
             if (mSeconds < 10)
-                strTime1 = "0" + mSeconds.ToString();
+                strSeconds = "0" + mSeconds.ToString();
             else
-                strTime1 = mSeconds.ToString();
+                strSeconds = mSeconds.ToString();
 
-            return strTime1;
+            return strSeconds;
         }
 
         public string GetTime()
@@ -297,7 +297,7 @@ namespace TimeExpense
             return strTime;
         }
 
-        public void Timer_Tick1(Object sender, EventArgs eArgs)
+        public void secClock_Tick(Object sender, EventArgs eArgs)
         {
             if (sender == secClock)
             {
@@ -321,7 +321,7 @@ namespace TimeExpense
                 if (dgdTimesheet.SelectedRows.Count > 0 && mTimesheetDetID == dgdTimesheet.SelectedRows[0].Cells["DetailId"].Value.ToString())
                 {
                     lbltime1.Text = GetTime();
-                    lblSec.Text = GetTime1();
+                    lblSec.Text = GetSeconds();
                 }
             }
         }
@@ -738,7 +738,7 @@ namespace TimeExpense
                 btnStartClock.Enabled = true;
                 btnMinimize.Enabled = true;
                 lbltime1.Text = GetTime();
-                lblSec.Text = GetTime1();
+                lblSec.Text = GetSeconds();
             }
             else
             {

@@ -145,7 +145,7 @@ namespace TimeExpense.Tests
             Assert.False(mActivity.Visible);
             Timer clock = Get<Timer>(mActivity, "secClock");
             for (int i = 0; i < 65; i++)
-                mActivity.Timer_Tick1(clock, EventArgs.Empty);
+                mActivity.secClock_Tick(clock, EventArgs.Empty);
             Click(small, "secClock_Tick");
             Assert.Equal("01:31:10", Get<Label>(small, "lblTime").Text);
             Assert.Equal("01:31", MasterForm.notifyIcon1.Text);
@@ -178,7 +178,7 @@ namespace TimeExpense.Tests
             {
                 mGrid.ClearSelection();
                 for (int i = 0; i < 70; i++)
-                    mActivity.Timer_Tick1(clock, EventArgs.Empty);
+                    mActivity.secClock_Tick(clock, EventArgs.Empty);
                 Click(mActivity, "tslEditActivity_Click");
                 Click(mActivity, "btnMinimize_Click");
                 mActivity.Visible = true;
