@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using TimeExpense.Properties;
 using System.Data.SqlServerCe;
 using OfficeClip.Tools.Utility;
-using OfficeClip.Interfaces.UserControl.Login;
+using OfficeClip.Interfaces.UserControl.LoginControl;
 using System.Collections.Generic;
 using System.Globalization;
 using OfficeClip.Interfaces.Driver.OfficeClip;

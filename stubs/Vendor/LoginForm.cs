@@ -75,9 +75,3 @@ namespace OfficeClip.Interfaces.UserControl.LoginControl
         }
     }
 }
-
-namespace OfficeClip.Interfaces.UserControl.Login
-{
-    // frmTimesheetActivity names this namespace and uses nothing in it.
-    internal static class Namespace { }
-}
