@@ -136,7 +136,7 @@ namespace TimeExpense
         }
         public void GetMembers()
         {
-            mHelper.MembersDS = mDriver.GetDataSet(11, -1, string.Empty, string.Empty, string.Empty,-1);
+            mHelper.MembersDS = mDriver.GetDataSet(LIST.Member, -1, string.Empty, string.Empty, string.Empty,-1);
         }
         /// <summary>
         /// Fills the in-memory lists that the Update methods below read, so it must run after Login

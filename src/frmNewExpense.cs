@@ -378,7 +378,7 @@ namespace TimeExpense
 
                     if (!dsResult.Tables[0].Rows[0]["sid"].ToString().Equals(string.Empty))
                     {
-                        DataSet dsMem = mDriver.GetDataSet(11, -1, "", "", "", -1);
+                        DataSet dsMem = mDriver.GetDataSet(LIST.Member, -1, "", "", "", -1);
                         string memberName = string.Empty;
 
                         foreach (DataRow dr in dsMem.Tables[0].Rows)
