@@ -45,7 +45,7 @@ namespace TimeExpense
                 bool firstTime = false;
                 // This value is the key used both to decrypt the stored password and to encrypt it
                 // again on save. Changing it makes previously saved passwords undecryptable.
-                string password = "ENCRYPTION_KEY_PLACEHOLDER";
+                string encryptionKey = "ENCRYPTION_KEY_PLACEHOLDER";
                 mDriver = new OCDriver();
                 // A fresh cookie container per login holds the server session that later
                 // GetDataSet calls rely on.
@@ -63,7 +63,7 @@ namespace TimeExpense
                     btnLoginHelp.Click += new EventHandler(btnLoginHelp_Click);
                 }
                 string username = Properties.Settings.Default.loginId;
-                string userPass = Security.DecryptString(Properties.Settings.Default.password, password);
+                string userPass = Security.DecryptString(Properties.Settings.Default.password, encryptionKey);
 
                 login.Url = url;
                 login.Email = username;
@@ -105,7 +105,7 @@ namespace TimeExpense
                 // again under the same key, so the next start can sign in silently.
                 Properties.Settings.Default.server = login.Url;
                 Properties.Settings.Default.loginId = login.Email;
-                Properties.Settings.Default.password = Security.EncryptString(login.Password, password);
+                Properties.Settings.Default.password = Security.EncryptString(login.Password, encryptionKey);
                 Properties.Settings.Default.Save();
                 return true;
             }

@@ -257,9 +257,9 @@ namespace TimeExpense
         {
             if(!IsHeaderRow(dgdExpense))
             {    
-                DataGridViewSelectedRowCollection DGRsw = dgdExpense.SelectedRows;
+                DataGridViewSelectedRowCollection selectedRows = dgdExpense.SelectedRows;
                 Cursor.Current = Cursors.WaitCursor;
-                if (DGRsw.Count == 0)
+                if (selectedRows.Count == 0)
                 { 
                     
                 }
@@ -377,17 +377,17 @@ namespace TimeExpense
         {
             // Help is read from the help file next to the executable and opened at the topic for
             // creating a new expense activity.
-            String InstallationPath = AppDomain.CurrentDomain.BaseDirectory + "//OfflineTE.chm";
-            string Index = "_LorriLia_Offline_Expenses.html#_Creating_new_Expense_Activity";
-            Help.ShowHelp(this, InstallationPath, HelpNavigator.Topic, Index);
+            string helpFile = AppDomain.CurrentDomain.BaseDirectory + "//OfflineTE.chm";
+            string topic = "_LorriLia_Offline_Expenses.html#_Creating_new_Expense_Activity";
+            Help.ShowHelp(this, helpFile, HelpNavigator.Topic, topic);
          }
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
 
-            String InstallationPath = AppDomain.CurrentDomain.BaseDirectory + "//OfflineTE.chm";
-            string Index = "_LorriLia_Offline_Expenses.html#_Creating_new_Expense_Activity";
-            Help.ShowHelp(this, InstallationPath, HelpNavigator.Topic, Index);
+            string helpFile = AppDomain.CurrentDomain.BaseDirectory + "//OfflineTE.chm";
+            string topic = "_LorriLia_Offline_Expenses.html#_Creating_new_Expense_Activity";
+            Help.ShowHelp(this, helpFile, HelpNavigator.Topic, topic);
         }
 
         /// <summary>

@@ -605,7 +605,7 @@ namespace TimeExpense
 
         private int pnlTeleDtls_Save()
         {
-            int Error = 0;
+            int result = 0;
             try
             {
                 string query_str = DBQueries.ExpenseTypeTelephone_Insert(
@@ -619,7 +619,7 @@ namespace TimeExpense
                 if (mExpenseDetID != "" && txtTeleNo.Text.Trim() != "" && txtTeleCity.Text.Trim() != "")
                 {
                     SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
-                    Error = cmd.ExecuteNonQuery();
+                    result = cmd.ExecuteNonQuery();
                 }
                 else
                 {
@@ -637,12 +637,12 @@ namespace TimeExpense
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
             }
-            return Error;
+            return result;
         }
 
         private int pnlTaxiDtls_Save()
         {
-            int Error = 0;
+            int result = 0;
             try
             {
                 string query_str = DBQueries.ExpenseTypeTaxi_Insert(mExpenseDetID
@@ -655,7 +655,7 @@ namespace TimeExpense
                 if (mExpenseDetID != "" && txtTaxiLnName.Text.Trim() != "" && txtTaxiCity.Text.Trim() != "")
                 {
                     SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
-                    Error = cmd.ExecuteNonQuery();
+                    result = cmd.ExecuteNonQuery();
                 }
                 else
                 {
@@ -673,12 +673,12 @@ namespace TimeExpense
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
             }
-            return Error;
+            return result;
         }
 
         private int pnlCarRentalDtls_Save()
         {
-            int Error = 0;
+            int result = 0;
             try
             {
                 #region SQLCeConnection - Added
@@ -692,7 +692,7 @@ namespace TimeExpense
                     , dtpRentalDate.Text
                     , dtpReturnDate.Text);
                     SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
-                    Error = cmd.ExecuteNonQuery();
+                    result = cmd.ExecuteNonQuery();
                 }
                 else
                 {
@@ -709,12 +709,12 @@ namespace TimeExpense
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
             }
-            return Error;
+            return result;
         }
 
         private int pnlAirTravelDtls_Save()
         {
-            int Error = 0;
+            int result = 0;
             try
             {
                 string query_str = DBQueries.ExpenseTypeAirTravel_Insert(mExpenseDetID
@@ -729,7 +729,7 @@ namespace TimeExpense
                 if (mExpenseDetID != "" && txtDepartAirport.Text.Trim() != "" && dtpDepartDate.Text != "" && txtArrAirport.Text.Trim() != "" && dtpArrDate.Text != "")
                 {
                     SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
-                    Error = cmd.ExecuteNonQuery();
+                    result = cmd.ExecuteNonQuery();
                 }
                 else
                 {
@@ -747,12 +747,12 @@ namespace TimeExpense
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
             }
-            return Error;
+            return result;
         }
 
         private int pnlHotelStayDtls_Save()
         {
-            int Error = 0;
+            int result = 0;
             try
             {
                 #region SQLCeConnection - Added
@@ -766,7 +766,7 @@ namespace TimeExpense
                     , dtpHotelArrDt.Text
                     , dtpHotelDepartDt.Text);
                     SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
-                    Error = cmd.ExecuteNonQuery();
+                    result = cmd.ExecuteNonQuery();
                 }
                 else
                 {
@@ -784,7 +784,7 @@ namespace TimeExpense
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
             }
-            return Error;
+            return result;
         }
 
         #endregion
@@ -804,7 +804,7 @@ namespace TimeExpense
 
         private int pnlTeleDtls_Update()
         {
-            int Error = 0;
+            int result = 0;
             try
             {
                 #region SQLCeConnection - Added
@@ -819,7 +819,7 @@ namespace TimeExpense
                         mOfflineConn.Open();
 
                     SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
-                    Error = cmd.ExecuteNonQuery();
+                    result = cmd.ExecuteNonQuery();
                 }
                 else
                 {
@@ -837,12 +837,12 @@ namespace TimeExpense
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
             }
-            return Error;
+            return result;
         }
 
         private int pnlTaxiDtls_Update()
         {
-            int Error = 0;
+            int result = 0;
             try
             {
                 #region SQLCeConnection - Added
@@ -855,7 +855,7 @@ namespace TimeExpense
                     if (mOfflineConn.State != ConnectionState.Open)
                         mOfflineConn.Open();
                     SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
-                    Error = cmd.ExecuteNonQuery();
+                    result = cmd.ExecuteNonQuery();
                 }
                 else
                 {
@@ -873,12 +873,12 @@ namespace TimeExpense
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
             }
-            return Error;
+            return result;
         }
 
         private int pnlCarRentalDtls_Update()
         {
-            int Error = 0;
+            int result = 0;
             try
             {
                 #region SQLCeConnection - Added
@@ -893,7 +893,7 @@ namespace TimeExpense
                     if (mOfflineConn.State != ConnectionState.Open)
                         mOfflineConn.Open();
                     SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
-                    Error = cmd.ExecuteNonQuery();
+                    result = cmd.ExecuteNonQuery();
                 }
                 else
                 {
@@ -912,12 +912,12 @@ namespace TimeExpense
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
             }
-            return Error;
+            return result;
         }
 
         private int pnlAirTravelDtls_Update()
         {
-            int Error = 0;
+            int result = 0;
             try
             {
                 string query_str = DBQueries.ExpenseTypeAirTravel_Update(mAirTravelTypeID
@@ -933,7 +933,7 @@ namespace TimeExpense
                     if (mOfflineConn.State != ConnectionState.Open)
                         mOfflineConn.Open();
                     SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
-                    Error = cmd.ExecuteNonQuery();
+                    result = cmd.ExecuteNonQuery();
                 }
                 else
                 {
@@ -951,12 +951,12 @@ namespace TimeExpense
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
             }
-            return Error;
+            return result;
         }
 
         private int pnlHotelStayDtls_Update()
         {
-            int Error = 0;
+            int result = 0;
             try
             {
                 #region SQLCeConnection - Added
@@ -971,7 +971,7 @@ namespace TimeExpense
                     if (mOfflineConn.State != ConnectionState.Open)
                         mOfflineConn.Open();
                     SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
-                    Error = cmd.ExecuteNonQuery();
+                    result = cmd.ExecuteNonQuery();
                     mStrSave = "Saved";
                 }
                 else
@@ -991,7 +991,7 @@ namespace TimeExpense
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
             }
-            return Error;
+            return result;
         }
 
         #endregion
@@ -999,7 +999,7 @@ namespace TimeExpense
         #region Records Update tblExpenseDetail
         private int Records_Update_In_tblExpenseDetail()
         {
-            int Error = 0;
+            int result = 0;
             int intBillable;
             if (chkBillable.Checked == true) intBillable = 1;
             else intBillable = 0;
@@ -1021,12 +1021,12 @@ namespace TimeExpense
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
-                Error = cmd.ExecuteNonQuery();
+                result = cmd.ExecuteNonQuery();
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
                 #endregion
 
-                return Error;
+                return result;
             }
             catch (Exception exp)
             {
@@ -1059,7 +1059,7 @@ namespace TimeExpense
 
             Cursor.Current = Cursors.WaitCursor;
 
-            int Error = 0;
+            int result = 0;
             int intBillable = 0;
             if (chkBillable.Checked == true) intBillable = 1;
             else intBillable = 0;
@@ -1107,10 +1107,10 @@ namespace TimeExpense
                                 }
                                 else
                                 {
-                                    Error = Records_Save_From_Panels();
+                                    result = Records_Save_From_Panels();
                                     if (mOfflineConn.State == ConnectionState.Open)
                                         mOfflineConn.Close();
-                                    if (Error == 1)// only when inserted 1 row into the record.
+                                    if (result == 1)// only when inserted 1 row into the record.
                                     {
                                         mLogger.WriteInfo("Expense Activity", "New Expense Activity added Successfully for [" + actualDate.ToString("dd MMM yyyy") + "]");
                                         Close();
@@ -1134,8 +1134,8 @@ namespace TimeExpense
                     }
                     else // Save In Edit Mode
                     {
-                        Error = Records_Update_In_tblExpenseDetail();
-                        if (Error == 1)// If only one row updated in the Table.
+                        result = Records_Update_In_tblExpenseDetail();
+                        if (result == 1)// If only one row updated in the Table.
                         {
                             if (Convert.ToInt32(mExpenseTypeSidMap[cmbExpenseItem.SelectedValue]) >= 6)
                             {
@@ -1143,8 +1143,8 @@ namespace TimeExpense
                             }
                             else
                             {
-                                Error = Records_Update_in_Panels();
-                                if (Error == 1)
+                                result = Records_Update_in_Panels();
+                                if (result == 1)
                                 {
                                     mLogger.WriteInfo("Expense Activity", "Expense Activity on [" + actualDate.ToString("dd MMM yyyy") + "] Updated Successfully");
                                     Close();

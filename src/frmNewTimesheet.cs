@@ -37,15 +37,15 @@ namespace TimeExpense
                 SqlCeDataAdapter selTimeSheetAdp = new SqlCeDataAdapter("select * from tbltimesheet", mConnection);
                 selTimeSheetAdp.Fill(dstimesheets);
 
-                DataSet dstimesheetesxport = new DataSet();
-                SqlCeDataAdapter selTimeSheetExpAdp = new SqlCeDataAdapter("select * from tblexpense", mConnection);
-                selTimeSheetExpAdp.Fill(dstimesheetesxport);
+                DataSet dsExpenses = new DataSet();
+                SqlCeDataAdapter selExpenseAdp = new SqlCeDataAdapter("select * from tblexpense", mConnection);
+                selExpenseAdp.Fill(dsExpenses);
 
                 if (strOrg != string.Empty)
                 {
                     if (Org_Id != strOrg)
                     {
-                        if (dstimesheets.Tables[0].Rows.Count > 0 || dstimesheetesxport.Tables[0].Rows.Count > 0)
+                        if (dstimesheets.Tables[0].Rows.Count > 0 || dsExpenses.Tables[0].Rows.Count > 0)
                         {
                             DialogResult dialogResult = MessageBox.Show("You already created Timesheet/Expense for other organization.\nIf you continue any saved Timesheets/Expenses (offline) will be deleted.\nAlternatively you can choose \"No\" now and upload the Timesheet/Expense to OfficeClip. \n\nDo you want to continue ? \n", "Warning!", MessageBoxButtons.YesNo, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button2);
 

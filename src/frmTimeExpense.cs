@@ -200,8 +200,8 @@ namespace TimeExpense
                     }
                 }
                 mOCDriver = mHelper.OfficeClipDriver;
-                bool retsult = SaveTimesheetToOC(id);
-                if (retsult == true)
+                bool result = SaveTimesheetToOC(id);
+                if (result == true)
                 {
                     // The success message and log entry appear only when exactly one timesheet
                     // header row was deleted.
@@ -524,8 +524,8 @@ namespace TimeExpense
                     }
                 }
                 mOCDriver = mHelper.OfficeClipDriver;
-                bool retsult = SaveExpenseToOC(id);
-                if (retsult == true)
+                bool result = SaveExpenseToOC(id);
+                if (result == true)
                 {
                     // Unlike the timesheet path, the success message is shown without checking how
                     // many rows DeleteExpense removed.
@@ -918,10 +918,10 @@ namespace TimeExpense
                     }
                 }
             }
-            catch (Exception SQLEx)
+            catch (Exception ex)
             {
                 MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
-                mLogger.WriteError("TimeExpense", SQLEx.Message);
+                mLogger.WriteError("TimeExpense", ex.Message);
             }
             if (mOfflineConn.State == ConnectionState.Open)
                 mOfflineConn.Close();

@@ -89,12 +89,12 @@ namespace TimeExpense
 
             // TimeHM and Seconds are set in MinimizeForm and left after the clock stops; the
             // selected activity's time replaces them below.
-            string temp1 = mHelper.TimeHM;
-            string temp2 = mHelper.Seconds;
-            if ((!String.IsNullOrEmpty(temp1)) && (!String.IsNullOrEmpty(temp2)))
+            string timeHM = mHelper.TimeHM;
+            string seconds = mHelper.Seconds;
+            if ((!String.IsNullOrEmpty(timeHM)) && (!String.IsNullOrEmpty(seconds)))
             {
-                lbltime1.Text = temp1;
-                lblSec.Text = temp2;
+                lbltime1.Text = timeHM;
+                lblSec.Text = seconds;
 
                 // Hours and minutes are read by position, so the stored text must be "HH:MM" with
                 // two-digit hours. For "07:45", Substring(0, 2) gives "07" and Substring(3, 2)
@@ -197,10 +197,10 @@ namespace TimeExpense
                 #endregion
 
             }
-            catch (SqlCeException mSqlException)
+            catch (SqlCeException ex)
             {
                 MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
-                mLogger.WriteError("TimesheetActivity", "Saving Time Activity Failed. Error : " + mSqlException.Message);
+                mLogger.WriteError("TimesheetActivity", "Saving Time Activity Failed. Error : " + ex.Message);
             }
             finally
             {
@@ -410,10 +410,10 @@ namespace TimeExpense
                     MasterForm.notifyIcon1.Text = "OfficeClip Offline TE";
                 }
             }
-            catch (Exception mException)
+            catch (Exception ex)
             {
                 MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
-                mLogger.WriteError("TimesheetActivity", mException.Message);
+                mLogger.WriteError("TimesheetActivity", ex.Message);
             }
         }
 
@@ -484,39 +484,39 @@ namespace TimeExpense
                     mOfflineConn.Open();
 
                 String strSqlSelect = DBQueries.TSActivityDtls_Select(mHelper.TimesheetID);
-                DataSet mds_Table = new DataSet();
+                DataSet ds = new DataSet();
                 SqlCeDataAdapter daAdapter = new SqlCeDataAdapter(strSqlSelect, mOfflineConn);
-                daAdapter.Fill(mds_Table);
+                daAdapter.Fill(ds);
                 mOfflineConn.Close();
 
-                int rows = mds_Table.Tables[0].Rows.Count;
+                int rows = ds.Tables[0].Rows.Count;
                 if (rows >= 1)
                 {
                     for (int i = 0; i < rows; i++)
                     {
                         string isBillable = string.Empty;
-                        string timeSheetId = mds_Table.Tables[0].Rows[i]["Timesheetdetail_id"].ToString();
+                        string timeSheetId = ds.Tables[0].Rows[i]["Timesheetdetail_id"].ToString();
                         // Only the first six characters of the stored date text are kept for the
                         // Date column.
-                        string date = mds_Table.Tables[0].Rows[i]["Date"].ToString().Remove(6);
-                        string servicename = mds_Table.Tables[0].Rows[i].ItemArray[1].ToString();
+                        string date = ds.Tables[0].Rows[i]["Date"].ToString().Remove(6);
+                        string servicename = ds.Tables[0].Rows[i].ItemArray[1].ToString();
                         // A name starting with "<<" is treated as a placeholder and shown as an
                         // empty cell.
-                        string custname = mds_Table.Tables[0].Rows[i]["Customer_name"].ToString().StartsWith("<<") ? string.Empty : mds_Table.Tables[0].Rows[i]["Customer_name"].ToString();
-                        string projectname = mds_Table.Tables[0].Rows[i]["Project_name"].ToString().StartsWith("<<") ? string.Empty : mds_Table.Tables[0].Rows[i]["Project_name"].ToString();
-                        string serviceitemname = mds_Table.Tables[0].Rows[i]["Serviceitem_name"].ToString().StartsWith("<<") ? string.Empty : mds_Table.Tables[0].Rows[i]["Serviceitem_name"].ToString();
-                        string payrollname = mds_Table.Tables[0].Rows[i]["Payroll_name"].ToString().StartsWith("<<") ? string.Empty : mds_Table.Tables[0].Rows[i]["Payroll_name"].ToString();
-                        string billable = mds_Table.Tables[0].Rows[i]["Is_billable"].ToString();
+                        string custname = ds.Tables[0].Rows[i]["Customer_name"].ToString().StartsWith("<<") ? string.Empty : ds.Tables[0].Rows[i]["Customer_name"].ToString();
+                        string projectname = ds.Tables[0].Rows[i]["Project_name"].ToString().StartsWith("<<") ? string.Empty : ds.Tables[0].Rows[i]["Project_name"].ToString();
+                        string serviceitemname = ds.Tables[0].Rows[i]["Serviceitem_name"].ToString().StartsWith("<<") ? string.Empty : ds.Tables[0].Rows[i]["Serviceitem_name"].ToString();
+                        string payrollname = ds.Tables[0].Rows[i]["Payroll_name"].ToString().StartsWith("<<") ? string.Empty : ds.Tables[0].Rows[i]["Payroll_name"].ToString();
+                        string billable = ds.Tables[0].Rows[i]["Is_billable"].ToString();
                         // Duration is stored as a decimal hours.minutes value. The dot becomes a
                         // colon, and values under 10 get a leading zero. For example, 1.30 shows
                         // as "01:30" and 12.05 as "12:05".
-                        string stored = Convert.ToString(mds_Table.Tables[0].Rows[i]["Duration"], CultureInfo.InvariantCulture);
+                        string stored = Convert.ToString(ds.Tables[0].Rows[i]["Duration"], CultureInfo.InvariantCulture);
                         string duration = float.Parse(stored, CultureInfo.InvariantCulture) < 10 ? "0" + stored.Replace(".", ":") : stored.Replace(".", ":");
                         // Seconds are kept in a separate secDuration column, padded to two digits
                         // and appended. A secDuration of 5 turns "01:30" into "01:30:05". The
                         // Duration cell must keep this three-part shape, because other handlers
                         // split it on ':' and read parts 0, 1 and 2.
-                        duration = duration + ":" + (Convert.ToInt32(mds_Table.Tables[0].Rows[i]["secDuration"]) < 10 ? "0" + mds_Table.Tables[0].Rows[i]["secDuration"].ToString() : mds_Table.Tables[0].Rows[i]["secDuration"].ToString());
+                        duration = duration + ":" + (Convert.ToInt32(ds.Tables[0].Rows[i]["secDuration"]) < 10 ? "0" + ds.Tables[0].Rows[i]["secDuration"].ToString() : ds.Tables[0].Rows[i]["secDuration"].ToString());
 
                         if (billable == "False")
                             isBillable = "No";
@@ -572,10 +572,10 @@ namespace TimeExpense
                 }
                 #endregion
             }
-            catch (Exception mException)
+            catch (Exception ex)
             {
                 MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
-                mLogger.WriteError("TimesheetActivity", "Failed Getting TimesheetDetails. Error: " + mException.Message);
+                mLogger.WriteError("TimesheetActivity", "Failed Getting TimesheetDetails. Error: " + ex.Message);
             }
         }
 
@@ -612,10 +612,10 @@ namespace TimeExpense
                     NewTimeActivity.FormClosed += new FormClosedEventHandler(NewTimeActivity_FormClosed);
                     Cursor.Current = Cursors.Arrow;
                 }
-                catch (Exception mException)
+                catch (Exception ex)
                 {
                     MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
-                    mLogger.WriteError("TimesheetActivity", mException.Message);
+                    mLogger.WriteError("TimesheetActivity", ex.Message);
                 }
                 #region If Clock is running on this time sheet
                 if (_startClock)
@@ -672,10 +672,10 @@ namespace TimeExpense
                     NewTimeActivity.FormClosed += new FormClosedEventHandler(NewTimeActivity_FormClosed);
                     Cursor.Current = Cursors.Arrow;
                 }
-                catch (Exception mException)
+                catch (Exception ex)
                 {
                     MessageBox.Show("Unexpected error occured! \r\nPlease refer Log for more details.");
-                    mLogger.WriteError("TimesheetActivity", mException.Message);
+                    mLogger.WriteError("TimesheetActivity", ex.Message);
                 }
                 #region If Clock is running on this time sheet
                 if (_startClock)
