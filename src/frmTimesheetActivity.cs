@@ -26,14 +26,10 @@ namespace TimeExpense
 
         public int j = 0;
 
-        public int s;
-
         private Timer secClock;
         private int mHours;
         private int mMinutes;
         private int mSeconds;
-        private string val;
-        private string tim;
 
         private string mTimesheetDetID = string.Empty;
         private frmMinimize mFrmMinimize = null;
@@ -46,8 +42,7 @@ namespace TimeExpense
             MaximizeBox = false;
             mHelper = OfflineTEHelper.GetInstance();
             #region Initialize the Offline Connection
-            String ConnectionStr = mHelper.ConnectionStr;
-            mOfflineConn = new SqlCeConnection(ConnectionStr);
+            mOfflineConn = new SqlCeConnection(mHelper.ConnectionStr);
             #endregion
             _startClock = false;
             dgdFill();
@@ -85,7 +80,6 @@ namespace TimeExpense
             secClock = new Timer();
             secClock.Tick += new EventHandler(secClock_Tick);
             secClock.Interval = 1000;
-            string min, hrs, sec;
 
             // TimeHM and Seconds are set in MinimizeForm and left after the clock stops; the
             // selected activity's time replaces them below.
@@ -99,12 +93,9 @@ namespace TimeExpense
                 // Hours and minutes are read by position, so the stored text must be "HH:MM" with
                 // two-digit hours. For "07:45", Substring(0, 2) gives "07" and Substring(3, 2)
                 // gives "45".
-                min = lbltime1.Text.Substring(3, 2);
-                hrs = lbltime1.Text.Substring(0, 2);
-                sec = lblSec.Text.Substring(0, 2);
-                mMinutes = Convert.ToInt32(min);
-                mHours = Convert.ToInt32(hrs);
-                mSeconds = Convert.ToInt32(sec);
+                mMinutes = Convert.ToInt32(lbltime1.Text.Substring(3, 2));
+                mHours = Convert.ToInt32(lbltime1.Text.Substring(0, 2));
+                mSeconds = Convert.ToInt32(lblSec.Text.Substring(0, 2));
 
 
                 if (_startClock)
@@ -167,21 +158,18 @@ namespace TimeExpense
                         mOfflineConn.Open();
                     if (lbltime1.Text != "" && lbltime1.Text != null && dgdTimesheet.SelectedRows.Count > 0)
                     {
-                        tim = lbltime1.Text;
                         // The stored time is cleared before saving, so a later Load does not
                         // resume from a clock that has now stopped.
                         mHelper.TimeHM = String.Empty;
                         mHelper.Seconds = String.Empty;
                         // The stored duration uses '.' between hours and minutes, so "01:30" is
                         // saved as "01.30", the same form dgdFill reads back.
-                        val = tim.Replace(":", ".");
+                        string duration = lbltime1.Text.Replace(":", ".");
                         dgdTimesheet.SelectedRows[0].Cells["Duration"].Value = lbltime1.Text + ":" + lblSec.Text;
-                        string query = DBQueries.TimesheetDetail_Duration(val, lblSec.Text, dgdTimesheet.SelectedRows[0].Cells["DetailId"].Value.ToString());
+                        string query = DBQueries.TimesheetDetail_Duration(duration, lblSec.Text, dgdTimesheet.SelectedRows[0].Cells["DetailId"].Value.ToString());
 
                         SqlCeCommand command = new SqlCeCommand(query, mOfflineConn);
-                        s = command.ExecuteNonQuery();
-
-                        if (s == 1)
+                        if (command.ExecuteNonQuery() == 1)
                         {
                             mLogger.WriteEvent("Clock Stopped at: ", "[" + dgdTimesheet.SelectedRows[0].Cells["Duration"].Value.ToString() + "] Hrs.");
                         }
@@ -335,8 +323,6 @@ namespace TimeExpense
         {
             try
             {
-                string min, hrs, sec;
-                string[] cMin;
                 string[] tim;
                 string date;
                 string serviceItem;
@@ -355,20 +341,16 @@ namespace TimeExpense
                             dgdTimesheet.SelectedRows[0].Cells["tsClock"].Value = Resources.timesheet;
                             btnMinimize.Enabled = true;
                             btnMinimize.Visible = true;
-                            cMin = new string[] { ":" };
                             secClock.Start();
                             // This parses "HH:MM:SS" from the Duration cell, so the counters
                             // continue from the activity's saved time rather than from zero.
-                            tim = dgdTimesheet.SelectedRows[0].Cells["Duration"].Value.ToString().Split(cMin, StringSplitOptions.None);
+                            tim = dgdTimesheet.SelectedRows[0].Cells["Duration"].Value.ToString().Split(':');
                             lbltime1.Text = tim[0] + ":" + tim[1];
                             lblSec.Text = tim[2];
 
-                            min = lbltime1.Text.Substring(3, 2);
-                            hrs = lbltime1.Text.Substring(0, 2);
-                            sec = lblSec.Text.Substring(0, 2);
-                            mMinutes = Convert.ToInt32(min);
-                            mHours = Convert.ToInt32(hrs);
-                            mSeconds = Convert.ToInt32(sec);
+                            mMinutes = Convert.ToInt32(lbltime1.Text.Substring(3, 2));
+                            mHours = Convert.ToInt32(lbltime1.Text.Substring(0, 2));
+                            mSeconds = Convert.ToInt32(lblSec.Text.Substring(0, 2));
                             _startClock = true;
                             btnStartClock.Text = "Stop Clock";
                             date = dgdTimesheet.SelectedRows[0].Cells["tsDate"].Value.ToString();
@@ -622,8 +604,7 @@ namespace TimeExpense
                 {
 
                     string timeStr = dgdTimesheet.SelectedRows[0].Cells["Duration"].Value.ToString();
-                    string[] cMin = new string[] { ":" };
-                    string[] tim = timeStr.Split(cMin, StringSplitOptions.None);
+                    string[] tim = timeStr.Split(':');
                     lbltime1.Text = tim[0] + ":" + tim[1];
                     // While a clock runs, selecting another activity shows its saved hours and
                     // minutes with the seconds at "00".
@@ -682,8 +663,7 @@ namespace TimeExpense
                 {
 
                     string timeStr = dgdTimesheet.SelectedRows[0].Cells["Duration"].Value.ToString();
-                    string[] cMin = new string[] { ":" };
-                    string[] tim = timeStr.Split(cMin, StringSplitOptions.None);
+                    string[] tim = timeStr.Split(':');
                     lbltime1.Text = tim[0] + ":" + tim[1];
                     lblSec.Text = "00";
                 }
@@ -708,7 +688,6 @@ namespace TimeExpense
 
         private void dgdTimesheet_SelectionChanged(object sender, EventArgs e)
         {
-            string[] cMin;
             string[] tim;
 
             // Under Mono the grid selects a row that Rows.Add adds before its values are set.
@@ -717,8 +696,7 @@ namespace TimeExpense
                 return;
             }
 
-            cMin = new string[] { ":" };
-            tim = dgdTimesheet.SelectedRows[0].Cells["Duration"].Value.ToString().Split(cMin, StringSplitOptions.None);
+            tim = dgdTimesheet.SelectedRows[0].Cells["Duration"].Value.ToString().Split(':');
             lbltime1.Text = tim[0] + ":" + tim[1];
             lblSec.Text = tim[2];
 
@@ -726,9 +704,9 @@ namespace TimeExpense
             // overwritten by whichever row is selected.
             if (!_startClock)
             {
-                mMinutes = Convert.ToInt32(tim[1].ToString());
-                mHours = Convert.ToInt32(tim[0].ToString());
-                mSeconds = Convert.ToInt32(tim[2].ToString());
+                mMinutes = Convert.ToInt32(tim[1]);
+                mHours = Convert.ToInt32(tim[0]);
+                mSeconds = Convert.ToInt32(tim[2]);
             }
 
             // The clocked row shows the live counter. While a clock runs, other rows disable Start
