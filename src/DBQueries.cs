@@ -496,12 +496,7 @@ namespace TimeExpense
 
 		public static string CreateNewSid()
 		{
-			System.String sid = "";
-			System.DateTime now = System.DateTime.Now;
-
-			sid = now.ToString("yyyyMMdd-HHmmss-") + mRandom.Next(1000).ToString();
-
-			return sid;
+			return System.DateTime.Now.ToString("yyyyMMdd-HHmmss-") + mRandom.Next(1000).ToString();
 		}
 
 

@@ -42,7 +42,6 @@ namespace TimeExpense
             try{
                 mHelper = OfflineTEHelper.GetInstance();
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                bool firstTime = false;
                 // This value is the key used both to decrypt the stored password and to encrypt it
                 // again on save. Changing it makes previously saved passwords undecryptable.
                 string encryptionKey = "ENCRYPTION_KEY_PLACEHOLDER";
@@ -73,7 +72,6 @@ namespace TimeExpense
                 // dialog is shown instead of a silent login.
                 if (url.Equals(string.Empty) || username.Equals(string.Empty) || userPass.Equals(string.Empty))
                 {
-                    firstTime = true;
                     DialogResult result = login.ShowDialog();
                     if (result == System.Windows.Forms.DialogResult.Cancel)
                     {
@@ -87,7 +85,7 @@ namespace TimeExpense
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                         // Silent login with the saved values. Only a thrown exception sends the
                         // user to the dialog.
-                        bool loggedIn = login.Login();
+                        login.Login();
                         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                     }
                     catch (Exception ex)
@@ -256,7 +254,7 @@ namespace TimeExpense
                 }
                 // Inserts every row added to NewDS in one call. The connection is closed only when
                 // this succeeds.
-                int rows = da.Update(NewDS);
+                da.Update(NewDS);
                 conn.Close();
             }
             catch (Exception ex)
@@ -347,7 +345,7 @@ namespace TimeExpense
                         NewDS.Tables[0].Rows.Add(Row2);
                     }
                 }
-                int rows = da.Update(NewDS);
+                da.Update(NewDS);
                 conn.Close();
             }
             catch (Exception ex)
@@ -424,7 +422,7 @@ namespace TimeExpense
                     }
                 }
 
-                int rows = da.Update(NewDS);
+                da.Update(NewDS);
                 conn.Close();
             }
             catch (Exception ex)
@@ -505,7 +503,7 @@ namespace TimeExpense
                     }
                 }
 
-                int rows = da.Update(NewDS);
+                da.Update(NewDS);
                 conn.Close();
             }
             catch (Exception ex)
@@ -581,7 +579,7 @@ namespace TimeExpense
                     }
                 }
 
-                int rows = da.Update(NewDS);
+                da.Update(NewDS);
                 conn.Close();
             }
             catch (Exception ex)
@@ -633,7 +631,7 @@ namespace TimeExpense
                     }
                 }
 
-                int rows = da.Update(NewDS);
+                da.Update(NewDS);
                 conn.Close();
             }
             catch (Exception ex)
@@ -650,7 +648,7 @@ namespace TimeExpense
             if (con.State != ConnectionState.Open) con.Open();
             string query = @"delete tblOrganization";
             SqlCeCommand cmd = new SqlCeCommand(query,con);
-            int res = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
 
             if (con.State == ConnectionState.Open) con.Close();
         }
@@ -665,19 +663,19 @@ namespace TimeExpense
                 if (con.State != ConnectionState.Open) con.Open();
                 string query = @"delete tblCustomer";
                 SqlCeCommand cmd = new SqlCeCommand(query, con);
-                int res = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 query = @"delete tblProject";
                 cmd = new SqlCeCommand(query, con);
-                int res1 = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 query = @"delete tblExpenseType";
                 cmd = new SqlCeCommand(query, con);
-                int res2 = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 query = @"delete tblPayroll";
                 cmd = new SqlCeCommand(query, con);
-                int res3 = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 query = @"delete tblServiceItem";
                 cmd = new SqlCeCommand(query, con);
-                int res4 = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 if (con.State == ConnectionState.Open) con.Close();
             }
             catch (Exception ex) {
@@ -696,31 +694,31 @@ namespace TimeExpense
                 if (con.State != ConnectionState.Open) con.Open();
                 string query = @"delete tblExpenseTypeCarRental";
                 SqlCeCommand cmd = new SqlCeCommand(query, con);
-                int res = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 query = @"delete tblExpenseTypeAirTravel";
                 cmd = new SqlCeCommand(query, con);
-                int res1 = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 query = @"delete tblExpenseTypeHotel";
                 cmd = new SqlCeCommand(query, con);
-                int res2 = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 query = @"delete tblExpenseTypeTelephone";
                 cmd = new SqlCeCommand(query, con);
-                int res3 = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 query = @"delete tblExpenseTypeTaxi";
                 cmd = new SqlCeCommand(query, con);
-                int res4 = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 query = @"delete tblExpenseDetail";
                 cmd = new SqlCeCommand(query, con);
-                int res5 = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 query = @"delete tblExpense";
                 cmd = new SqlCeCommand(query, con);
-                int res6 = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 if (con.State == ConnectionState.Open) con.Close();
             }
@@ -740,11 +738,11 @@ namespace TimeExpense
                 if (con.State != ConnectionState.Open) con.Open();
                 string query = @"delete tblTimesheetDetail";
                 SqlCeCommand cmd = new SqlCeCommand(query, con);
-                int res = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 query = @"delete tblTimesheet";
                 cmd = new SqlCeCommand(query, con);
-                int res1 = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 if (con.State == ConnectionState.Open) con.Close();
             }

@@ -95,8 +95,7 @@ namespace TimeExpense
         {
             get
             {
-                string connStr = ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
-                return connStr;
+                return ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
             }
         }
         public OfficeClip.Interfaces.Driver.OfficeClip.OCDriver OfficeClipDriver

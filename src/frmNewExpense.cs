@@ -252,8 +252,7 @@ namespace TimeExpense
                         mDataHelper.GetOfficeClipData();
                         mDataHelper.UpdateOfflineData();
 
-                        DataSet ds = new DataSet();
-                        ds = mHelper.ExpenseTypesDS;
+                        DataSet ds = mHelper.ExpenseTypesDS;
                         int rowCount = ds.Tables[0].Rows.Count;
                         if (rowCount == 0)
                         {

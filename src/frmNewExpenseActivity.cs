@@ -167,9 +167,8 @@ namespace TimeExpense
         private void Payroll_Load()
         {
             DataTable dtPaymentMethod = new DataTable();
-            Type string_type = System.Type.GetType("System.String");
-            dtPaymentMethod.Columns.Add("PRName", string_type);
-            dtPaymentMethod.Columns.Add("PRId", string_type);
+            dtPaymentMethod.Columns.Add("PRName", typeof(string));
+            dtPaymentMethod.Columns.Add("PRId", typeof(string));
 
             dtPaymentMethod.Rows.Add(new Object[] { "<< Select the Payment Method >>", "-1" });
             dtPaymentMethod.Rows.Add(new Object[] { "Personal cheque/cash", "1" });
@@ -265,27 +264,19 @@ namespace TimeExpense
                 // Mono's DateTimePicker reads Text only in its own custom format, so dates go to Value.
                 dtpDate.Value = Convert.ToDateTime(dateString);
 
-                string _paymentAmount = Convert.ToString(ds.Tables[0].Rows[0].ItemArray[8], CultureInfo.InvariantCulture);
-                txtAmount.Text = _paymentAmount;
+                txtAmount.Text = Convert.ToString(ds.Tables[0].Rows[0].ItemArray[8], CultureInfo.InvariantCulture);
 
-                string _paymentTaxes = Convert.ToString(ds.Tables[0].Rows[0].ItemArray[9], CultureInfo.InvariantCulture);
-                txtTax.Text = _paymentTaxes;
+                txtTax.Text = Convert.ToString(ds.Tables[0].Rows[0].ItemArray[9], CultureInfo.InvariantCulture);
 
-                string _notes = ds.Tables[0].Rows[0].ItemArray[6].ToString();
-                txtNotes.Text = _notes;
+                txtNotes.Text = ds.Tables[0].Rows[0].ItemArray[6].ToString();
 
-                bool _billable = Convert.ToBoolean(ds.Tables[0].Rows[0].ItemArray[5]);
-                chkBillable.Checked = _billable;
+                chkBillable.Checked = Convert.ToBoolean(ds.Tables[0].Rows[0].ItemArray[5]);
             }
 
-            string _customerName = ds.Tables[0].Rows[0].ItemArray[2].ToString();
-            string _projectName = ds.Tables[0].Rows[0].ItemArray[3].ToString();
-            string _expenseType = ds.Tables[0].Rows[0].ItemArray[4].ToString();
-            string _paymentMethod = ds.Tables[0].Rows[0].ItemArray[7].ToString();
-            cmbCustomer.Text = _customerName;
-            cmbProjects.Text = _projectName;
-            cmbExpenseItem.Text = _expenseType;
-            cmbPaymentMethod.SelectedValue = _paymentMethod;
+            cmbCustomer.Text = ds.Tables[0].Rows[0].ItemArray[2].ToString();
+            cmbProjects.Text = ds.Tables[0].Rows[0].ItemArray[3].ToString();
+            cmbExpenseItem.Text = ds.Tables[0].Rows[0].ItemArray[4].ToString();
+            cmbPaymentMethod.SelectedValue = ds.Tables[0].Rows[0].ItemArray[7].ToString();
         }
 
         #region Panel Details Editing

@@ -198,8 +198,7 @@ namespace TimeExpense
                         mDriver = mHelper.OfficeClipDriver;
                         mDataHelper.GetOfficeClipData();
                         mDataHelper.UpdateOfflineData();
-                        DataSet dsServiceItem = new DataSet();
-                        dsServiceItem = mHelper.ServiceItemDS;
+                        DataSet dsServiceItem = mHelper.ServiceItemDS;
 
 
                         int rowCount = dsServiceItem.Tables[0].Rows.Count;

@@ -230,8 +230,7 @@ namespace TimeExpense
         {
             try
             {
-                string id = tsID;
-                string selectQuery = DBQueries.TimesheetDetail_Select_for_Webservice(id);
+                string selectQuery = DBQueries.TimesheetDetail_Select_for_Webservice(tsID);
                 DataSet ds = new DataSet();
                 // The schema must be read before Fill. Fill then writes into the first table of
                 // that schema, so a schema with no tables makes Tables[0] fail.
@@ -462,7 +461,7 @@ namespace TimeExpense
 
                 string detailSql = DBQueries.TimesheetDetailIn_Delete(id);
                 mCommand = new SqlCeCommand(detailSql, mOfflineConn);
-                int i = mCommand.ExecuteNonQuery();
+                mCommand.ExecuteNonQuery();
 
                 string timeSheetSql = DBQueries.TimeSheet_Delete(id);
                 mCommand = new SqlCeCommand(timeSheetSql, mOfflineConn);
@@ -552,7 +551,6 @@ namespace TimeExpense
             try
             {
                 DataSet ds = new DataSet();
-                string id = expID;
                 //Expense Details
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
@@ -560,7 +558,7 @@ namespace TimeExpense
                 StringReader responseReader = new StringReader(mOCDriver.GetXmlSchema(37));
                 dt.ReadXmlSchema(responseReader);
 
-                string selectquery2 = DBQueries.ExpenseDetail_Select_for_Webservice(id);
+                string selectquery2 = DBQueries.ExpenseDetail_Select_for_Webservice(expID);
                 SqlCeDataAdapter adapter2 = new SqlCeDataAdapter(selectquery2, mOfflineConn);
                 // Fill maps only the columns whose names match the schema table.
                 adapter2.Fill(dt);
@@ -733,8 +731,7 @@ namespace TimeExpense
 
         /// <summary>
         /// Deletes the child tables first (car, air, hotel, telephone, taxi), then the detail rows,
-        /// then the expense header. Changing this order can leave child rows behind. The row counts
-        /// are not used.
+        /// then the expense header. Changing this order can leave child rows behind.
         /// </summary>
         private void DeleteExpense(String id)
         {
@@ -748,37 +745,37 @@ namespace TimeExpense
                 //Exp_Car
                 sqlCommandString = DBQueries.ExpenseTypeCarRentalIn_Delete(id);
                 mCommand = new SqlCeCommand(sqlCommandString, mOfflineConn);
-                int carResult = mCommand.ExecuteNonQuery();
+                mCommand.ExecuteNonQuery();
 
                 //Exp_Air
                 sqlCommandString = DBQueries.ExpenseTypeAirTravelIn_Delete(id);
                 mCommand = new SqlCeCommand(sqlCommandString, mOfflineConn);
-                int airResult = mCommand.ExecuteNonQuery();
+                mCommand.ExecuteNonQuery();
 
                 //Exp_Hotel
                 sqlCommandString = DBQueries.ExpenseTypeHotelIn_Delete(id);
                 mCommand = new SqlCeCommand(sqlCommandString, mOfflineConn);
-                int hotelResult = mCommand.ExecuteNonQuery();
+                mCommand.ExecuteNonQuery();
 
                 //Exp_Tel
                 sqlCommandString = DBQueries.ExpenseTypeTelephoneIn_Delete(id);
                 mCommand = new SqlCeCommand(sqlCommandString, mOfflineConn);
-                int telResult = mCommand.ExecuteNonQuery();
+                mCommand.ExecuteNonQuery();
 
                 //Exp_Taxi
                 sqlCommandString = DBQueries.ExpenseTypeTaxiIn_Delete(id);
                 mCommand = new SqlCeCommand(sqlCommandString, mOfflineConn);
-                int taxiResult = mCommand.ExecuteNonQuery();
+                mCommand.ExecuteNonQuery();
 
                 //ExpenseDetail
                 sqlCommandString = DBQueries.ExpenseDetailIn_Delete(id);
                 mCommand = new SqlCeCommand(sqlCommandString, mOfflineConn);
-                int expDetailResult = mCommand.ExecuteNonQuery();
+                mCommand.ExecuteNonQuery();
 
                 //ExpenseEntry
                 sqlCommandString = DBQueries.ExpenseIn_Delete(id);
                 mCommand = new SqlCeCommand(sqlCommandString, mOfflineConn);
-                int resultExpInsert = mCommand.ExecuteNonQuery();
+                mCommand.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
