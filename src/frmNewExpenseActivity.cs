@@ -20,27 +20,13 @@ namespace TimeExpense
 
         #region Offline Variables
         private OfflineTEHelper mHelper = null;
-        #region private string mGetFlag = "";
         private string mGetFlag = string.Empty;
-        #endregion
-        #region private string mExpenseDetID = "";
         private string mExpenseDetID = string.Empty;
-        #endregion
-        #region private string mTelephoneTypeID = "";
         private string mTelephoneTypeID = string.Empty;
-        #endregion
-        #region private string mAirTravelTypeID = "";
         private string mAirTravelTypeID = string.Empty;
-        #endregion
-        #region private string mTaxiTypeID = "";
         private string mTaxiTypeID = string.Empty;
-        #endregion
-        #region private string mCarRentalTypeID = "";
         private string mCarRentalTypeID = string.Empty;
-        #endregion
-        #region private string mHotelTypeID = "";
         private string mHotelTypeID = string.Empty;
-        #endregion
         #endregion
 
         #region Constructor
@@ -119,7 +105,6 @@ namespace TimeExpense
         {
             DataSet dsCustomerName = new DataSet();
 
-            #region SQLCeConnection - Added
             if (mOfflineConn.State != ConnectionState.Open)
                 mOfflineConn.Open();
             SqlCeDataAdapter adpCustomerName = new SqlCeDataAdapter("select * from tblCustomer", mOfflineConn);
@@ -127,7 +112,6 @@ namespace TimeExpense
             adpCustomerName.Fill(dsCustomerName);
             if (mOfflineConn.State == ConnectionState.Open)
                 mOfflineConn.Close();
-            #endregion
 
             cmbCustomer.DataSource = dsCustomerName.Tables[0];
             cmbCustomer.DisplayMember = "Customer_Name";
@@ -138,23 +122,19 @@ namespace TimeExpense
 
         private void ProjectName_Load(string custId)
         {
-            #region string strQuery - Added
             if (mOfflineConn.State != ConnectionState.Open)
                 mOfflineConn.Open();
             custId = string.IsNullOrEmpty(custId) ? "" : custId;
             string strQuery = "select * from tblProject where AccountSid=@custId or AccountSid='-1'";
-            #endregion
 
             DataSet dsProjectName = new DataSet();
 
-            #region SQLCeConnection - Added
             SqlCeDataAdapter adpProjectName = new SqlCeDataAdapter(strQuery, mOfflineConn);
             adpProjectName.SelectCommand.Parameters.AddWithValue("@custId", custId);
 
             adpProjectName.Fill(dsProjectName);
             if (mOfflineConn.State == ConnectionState.Open)
                 mOfflineConn.Close();
-            #endregion
 
 
             cmbProjects.DataSource = dsProjectName.Tables[0];
@@ -182,7 +162,6 @@ namespace TimeExpense
 
         private void ExpenseType_Load()
         {
-            #region SQLCeConnection - Added
             if (mOfflineConn.State != ConnectionState.Open)
                 mOfflineConn.Open();
             DataSet dsExpenseType = new DataSet();
@@ -191,7 +170,6 @@ namespace TimeExpense
             adpExpenseType.Fill(dsExpenseType);
             if (mOfflineConn.State == ConnectionState.Open)
                 mOfflineConn.Close();
-            #endregion
 
             cmbExpenseItem.DataSource = dsExpenseType.Tables[0];
             cmbExpenseItem.DisplayMember = "ExpenseType_Name";
@@ -210,7 +188,6 @@ namespace TimeExpense
             string query_str = string.Empty;
             try
             {
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 if (mExpenseDetID == string.Empty)
@@ -229,7 +206,6 @@ namespace TimeExpense
 
                 SqlCeDataAdapter adpExpenseDetail = new SqlCeDataAdapter(query_str, mOfflineConn);
                 adpExpenseDetail.Fill(dsExpenseDetail);
-                #endregion
             }
             catch (Exception exp)
             {
@@ -287,7 +263,6 @@ namespace TimeExpense
             {
                 string query_str = DBQueries.ExpenseTypeTelephone_Edit(mExpenseDetID);
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 DataSet dsChildTable = new DataSet();
@@ -304,7 +279,6 @@ namespace TimeExpense
                         txtTeleCity.Text = dsChildTable.Tables[0].Rows[0].ItemArray[2].ToString();
                     }
                 }
-                #endregion
             }
             catch (Exception exp)
             {
@@ -322,7 +296,6 @@ namespace TimeExpense
         {
             try
             {
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 string query_str = DBQueries.ExpenseTypeTaxi_Edit(mExpenseDetID);
@@ -341,7 +314,6 @@ namespace TimeExpense
                         txtTaxiCity.Text = dsChildTable.Tables[0].Rows[0].ItemArray[2].ToString();
                     }
                 }
-                #endregion
             }
             catch (Exception exp)
             {
@@ -363,7 +335,6 @@ namespace TimeExpense
                 if (mExpenseDetID == string.Empty)
                     return;
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 string query_str = DBQueries.ExpenseTypeCarRental_Edit(mExpenseDetID);
@@ -384,7 +355,6 @@ namespace TimeExpense
                         dtpReturnDate.Value = Convert.ToDateTime(dsChildTable.Tables[0].Rows[0].ItemArray[4]);
                     }
                 }
-                #endregion
             }
             catch (Exception exp)
             {
@@ -402,7 +372,6 @@ namespace TimeExpense
         {            
             try
             {
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 string query_str = DBQueries.ExpenseTypeAirTravel_Edit(mExpenseDetID);
@@ -423,7 +392,6 @@ namespace TimeExpense
                         dtpArrDate.Value = Convert.ToDateTime(dsChildTable.Tables[0].Rows[0].ItemArray[4]);
                     }
                 }
-                #endregion
             }
             catch (Exception exp)
             {
@@ -442,7 +410,6 @@ namespace TimeExpense
             
             try
             {
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 string query_str = DBQueries.ExpenseTypeHotel_Edit(mExpenseDetID);
@@ -463,7 +430,6 @@ namespace TimeExpense
                         dtpHotelDepartDt.Value = Convert.ToDateTime(dsChildTable.Tables[0].Rows[0].ItemArray[4]);
                     }
                 }
-                #endregion
             }
             catch (Exception exp)
             {
@@ -604,7 +570,6 @@ namespace TimeExpense
                    , txtTeleNo.Text.Trim()
                    , txtTeleCity.Text.Trim());
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 if (mExpenseDetID != "" && txtTeleNo.Text.Trim() != "" && txtTeleCity.Text.Trim() != "")
@@ -616,7 +581,6 @@ namespace TimeExpense
                 {
                     MessageBox.Show("Please give all Details Telephone ", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                #endregion
             }
             catch (Exception exp)
             {
@@ -640,7 +604,6 @@ namespace TimeExpense
                 , txtTaxiLnName.Text.Trim()
                 , txtTaxiCity.Text.Trim());
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 if (mExpenseDetID != "" && txtTaxiLnName.Text.Trim() != "" && txtTaxiCity.Text.Trim() != "")
@@ -652,7 +615,6 @@ namespace TimeExpense
                 {
                     MessageBox.Show("Please give all Details of Taxi ", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                #endregion
             }
             catch (Exception exp)
             {
@@ -672,7 +634,6 @@ namespace TimeExpense
             int result = 0;
             try
             {
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 if (mExpenseDetID != "" && txtRentalAgency.Text.Trim() != "" && txtCity.Text.Trim() != "" && dtpRentalDate.Text != "" && dtpReturnDate.Text != "")
@@ -689,7 +650,6 @@ namespace TimeExpense
                 {
                     MessageBox.Show("Please give all Details of Auto Rental ", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                #endregion
             }
             catch(Exception exp)
             {
@@ -714,7 +674,6 @@ namespace TimeExpense
                 , txtArrAirport.Text.Trim()
                 , dtpArrDate.Text);
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 if (mExpenseDetID != "" && txtDepartAirport.Text.Trim() != "" && dtpDepartDate.Text != "" && txtArrAirport.Text.Trim() != "" && dtpArrDate.Text != "")
@@ -726,7 +685,6 @@ namespace TimeExpense
                 {
                     MessageBox.Show("Please give all Details of Air Travel ", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                #endregion
             }
             catch (Exception exp)
             {
@@ -746,7 +704,6 @@ namespace TimeExpense
             int result = 0;
             try
             {
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 if (mExpenseDetID != "" && txtHotelName.Text.Trim() != "" && txtHotelCity.Text.Trim() != "" && dtpHotelArrDt.Text != "" && dtpHotelDepartDt.Text != "")
@@ -763,7 +720,6 @@ namespace TimeExpense
                 {
                     MessageBox.Show("Please give all Details of Hotel Stay ", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                #endregion
             }
             catch (Exception exp)
             {
@@ -798,7 +754,6 @@ namespace TimeExpense
             int result = 0;
             try
             {
-                #region SQLCeConnection - Added
                 if (txtTeleNo.Text.Trim() != "" && txtTeleCity.Text.Trim() != "")
                 {
                     string query_str = DBQueries.ExpenseTypeTelephone_Update(mTelephoneTypeID
@@ -816,7 +771,6 @@ namespace TimeExpense
                 {
                     MessageBox.Show("Telephone Number/Telephone City should be filled.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                #endregion
             }
             catch (Exception exp)
             {
@@ -836,7 +790,6 @@ namespace TimeExpense
             int result = 0;
             try
             {
-                #region SQLCeConnection - Added
                 if (txtTaxiLnName.Text.Trim() != "" && txtTaxiCity.Text.Trim() != "")
                 {
                     string query_str = DBQueries.ExpenseTypeTaxi_Update(mTaxiTypeID
@@ -852,7 +805,6 @@ namespace TimeExpense
                 {
                     MessageBox.Show("Taxi Line Name/City should be filled.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                #endregion
             }
             catch (Exception exp)
             {
@@ -872,7 +824,6 @@ namespace TimeExpense
             int result = 0;
             try
             {
-                #region SQLCeConnection - Added
                 if (txtRentalAgency.Text.Trim() != "" && txtCity.Text.Trim() != "" && dtpRentalDate.Text != "" && dtpReturnDate.Text != "")
                 {
                     string query_str = DBQueries.ExpenseTypeCarRental_Update(mCarRentalTypeID
@@ -890,7 +841,6 @@ namespace TimeExpense
                 {
                     MessageBox.Show("Rental Agency/City should be filled.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                #endregion
 
             }
             catch (Exception exp)
@@ -918,7 +868,6 @@ namespace TimeExpense
                 , txtArrAirport.Text.Trim()
                 , dtpArrDate.Text);
 
-                #region SQLCeConnection - Added
                 if (txtDepartAirport.Text.Trim() != "" && dtpDepartDate.Text != "" && txtArrAirport.Text.Trim() != "" && dtpArrDate.Text != "")
                 {
                     if (mOfflineConn.State != ConnectionState.Open)
@@ -930,7 +879,6 @@ namespace TimeExpense
                 {
                     MessageBox.Show("Departure/Arrival AirPort should be filled.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                #endregion
             }
             catch (Exception exp)
             {
@@ -950,7 +898,6 @@ namespace TimeExpense
             int result = 0;
             try
             {
-                #region SQLCeConnection - Added
                 if (txtHotelName.Text.Trim() != "" && txtHotelCity.Text.Trim() != "" && dtpHotelArrDt.Text != "" && dtpHotelDepartDt.Text != "")
                 {
                     string query_str = DBQueries.ExpenseTypeHotel_Update(mHotelTypeID
@@ -969,7 +916,6 @@ namespace TimeExpense
                 {
                     MessageBox.Show("Hotel Name/City should be filled.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                #endregion
  
             }
             catch (Exception exp)
@@ -1008,14 +954,12 @@ namespace TimeExpense
                 , float.Parse(txtAmount.Text.Trim(), CultureInfo.InvariantCulture)
                 , float.Parse(txtTax.Text.Trim(), CultureInfo.InvariantCulture));
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
                 result = cmd.ExecuteNonQuery();
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
-                #endregion
 
                 return result;
             }
@@ -1057,10 +1001,8 @@ namespace TimeExpense
 
             try
             {
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
-                #endregion
 
                 if (cmbPaymentMethod.SelectedValue.ToString() != "-1" && cmbExpenseItem.SelectedValue.ToString() != "-1")
                 {
@@ -1077,7 +1019,6 @@ namespace TimeExpense
                                     , txtAmount.Text.Trim()
                                     , txtTax.Text.Trim());
                             
-                            #region SQLCeConnection - Added
                             SqlCeCommand cmd = new SqlCeCommand(Query, mOfflineConn);
                             int rowsAffected = cmd.ExecuteNonQuery();
                             if (rowsAffected == 1)
@@ -1114,7 +1055,6 @@ namespace TimeExpense
                                     }
                                 }
                             }
-                            #endregion
                         }
                         else
                         {
@@ -1168,10 +1108,8 @@ namespace TimeExpense
                         , MessageBoxIcon.Exclamation);
             }
 
-            #region SQLCeConnection - Added
             if (mOfflineConn.State == ConnectionState.Open)
                 mOfflineConn.Close();
-            #endregion
 
             Cursor.Current = Cursors.Arrow;
 
@@ -1253,12 +1191,10 @@ namespace TimeExpense
             {
                 string query_str = DBQueries.ExpenseTypeTelephone_Delete(mExpenseDetID);
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
                 cmd.ExecuteNonQuery();
-                #endregion
             }
             catch (Exception exp)
             {
@@ -1274,12 +1210,10 @@ namespace TimeExpense
             {
                 string query_str = DBQueries.ExpenseTypeTaxi_Delete(mExpenseDetID);
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
                 cmd.ExecuteNonQuery();
-                #endregion
 
             }
             catch (Exception exp)
@@ -1297,12 +1231,10 @@ namespace TimeExpense
             {
                 string query_str = DBQueries.ExpenseTypeCarRental_Delete(mExpenseDetID);
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
                 cmd.ExecuteNonQuery();
-                #endregion
 
             }
             catch (Exception exp)
@@ -1320,12 +1252,10 @@ namespace TimeExpense
             {
                 string query_str = DBQueries.ExpenseTypeAirTravel_Delete(mExpenseDetID);
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
                 cmd.ExecuteNonQuery();
-                #endregion
 
             }
             catch (Exception exp)
@@ -1342,12 +1272,10 @@ namespace TimeExpense
             {
                 string query_str = DBQueries.ExpenseTypeHotel_Delete(mExpenseDetID);
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
                 cmd.ExecuteNonQuery();
-                #endregion
 
             }
             catch (Exception exp)
@@ -1384,12 +1312,10 @@ namespace TimeExpense
 
                     Records_Delete_in_Panels();
 
-                    #region SQLCeConnection - Added
                     if (mOfflineConn.State != ConnectionState.Open)
                         mOfflineConn.Open();
                     SqlCeCommand cmd = new SqlCeCommand(query_str, mOfflineConn);
                     int intResult = cmd.ExecuteNonQuery();
-                    #endregion
 
 
                     if (intResult == 1)
@@ -1436,7 +1362,6 @@ namespace TimeExpense
 
                 string query_str = DBQueries.ExpenseDetail_Forward(mExpenseDetID, mHelper.ExpenseID);
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 SqlCeDataAdapter adp = new SqlCeDataAdapter(query_str, mOfflineConn);
@@ -1444,7 +1369,6 @@ namespace TimeExpense
                 int count = ds.Tables[0].Rows.Count;
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
-                #endregion
 
                 if (count > 0)
                 {
@@ -1486,7 +1410,6 @@ namespace TimeExpense
 
                 string query_str = DBQueries.ExpenseDetail_Backward(mExpenseDetID, mHelper.ExpenseID);
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 SqlCeDataAdapter adp = new SqlCeDataAdapter(query_str, mOfflineConn);
@@ -1494,7 +1417,6 @@ namespace TimeExpense
                 int count = ds.Tables[0].Rows.Count;
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
-                #endregion
 
                 if (count > 0)
                 {
@@ -1537,7 +1459,6 @@ namespace TimeExpense
 
                 string query_str = DBQueries.ExpenseDetail_First(mHelper.ExpenseID);
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 SqlCeDataAdapter adp = new SqlCeDataAdapter(query_str, mOfflineConn);
@@ -1545,7 +1466,6 @@ namespace TimeExpense
                 int count = ds.Tables[0].Rows.Count;
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
-                #endregion
     
                 if (count > 0)
                 {
@@ -1582,7 +1502,6 @@ namespace TimeExpense
 
                 string query_str = DBQueries.ExpenseDetail_Last(mHelper.ExpenseID);
 
-                #region SQLCeConnection - Added
                 if (mOfflineConn.State != ConnectionState.Open)
                     mOfflineConn.Open();
                 DataSet ds = new DataSet();
@@ -1591,7 +1510,6 @@ namespace TimeExpense
                 int count = ds.Tables[0].Rows.Count;
                 if (mOfflineConn.State == ConnectionState.Open)
                     mOfflineConn.Close();
-                #endregion
 
                 if (count > 0)
                 {

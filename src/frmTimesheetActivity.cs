@@ -460,7 +460,6 @@ namespace TimeExpense
         {
             try
             {
-                #region New Code
                 dgdTimesheet.Rows.Clear();
                 if (mOfflineConn.State != System.Data.ConnectionState.Open)
                     mOfflineConn.Open();
@@ -552,7 +551,6 @@ namespace TimeExpense
                         lblSec.Text = "00";
                     }
                 }
-                #endregion
             }
             catch (Exception ex)
             {
